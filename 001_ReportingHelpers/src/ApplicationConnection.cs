@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using System.ComponentModel;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Xml.Serialization;
 
 namespace ReportingHelpers

@@ -5,10 +5,10 @@ namespace ReportingHelpers {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="DiskReadHealth")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="DiskReadHealth")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DiskReadHealth : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class DiskReadHealth : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new DiskReadHealth object.
         /// </summary>
@@ -25,7 +25,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int DiskRead_ID {
             get {
@@ -35,7 +35,7 @@ namespace ReportingHelpers {
                 if (_DiskRead_ID != value) {
                     OnDiskRead_IDChanging(value);
                     ReportPropertyChanging("DiskRead_ID");
-                    _DiskRead_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiskRead_ID");
+                    _DiskRead_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiskRead_ID");
                     ReportPropertyChanged("DiskRead_ID");
                     OnDiskRead_IDChanged();
                 }
@@ -48,7 +48,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public double Health {
             get {
@@ -57,7 +57,7 @@ namespace ReportingHelpers {
             set {
                 OnHealthChanging(value);
                 ReportPropertyChanging("Health");
-                _Health = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Health");
+                _Health = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Health");
                 ReportPropertyChanged("Health");
                 OnHealthChanged();
             }
@@ -69,7 +69,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime Timestamp {
             get {
@@ -78,7 +78,7 @@ namespace ReportingHelpers {
             set {
                 OnTimestampChanging(value);
                 ReportPropertyChanging("Timestamp");
-                _Timestamp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Timestamp");
+                _Timestamp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Timestamp");
                 ReportPropertyChanged("Timestamp");
                 OnTimestampChanged();
             }
@@ -90,7 +90,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Machine_fk {
             get {
@@ -99,7 +99,7 @@ namespace ReportingHelpers {
             set {
                 OnMachine_fkChanging(value);
                 ReportPropertyChanging("Machine_fk");
-                _Machine_fk = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Machine_fk");
+                _Machine_fk = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Machine_fk");
                 ReportPropertyChanged("Machine_fk");
                 OnMachine_fkChanged();
             }
@@ -117,13 +117,13 @@ namespace ReportingHelpers {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_DiskReadHealth_Machines", "Machine")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_DiskReadHealth_Machines", "Machine")]
         public Machine Machine {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskReadHealth_Machines", "Machine").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskReadHealth_Machines", "Machine").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskReadHealth_Machines", "Machine").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskReadHealth_Machines", "Machine").Value = value;
             }
         }
         /// <summary>
@@ -131,13 +131,13 @@ namespace ReportingHelpers {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Machine> MachineReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Machine> MachineReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskReadHealth_Machines", "Machine");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskReadHealth_Machines", "Machine");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_DiskReadHealth_Machines", "Machine", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_DiskReadHealth_Machines", "Machine", value);
                 }
             }
         }
@@ -151,10 +151,10 @@ namespace ReportingHelpers {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="DiskWriteHealth")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="DiskWriteHealth")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DiskWriteHealth : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class DiskWriteHealth : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new DiskWriteHealth object.
         /// </summary>
@@ -171,7 +171,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int DiskWrite_ID {
             get {
@@ -181,7 +181,7 @@ namespace ReportingHelpers {
                 if (_DiskWrite_ID != value) {
                     OnDiskWrite_IDChanging(value);
                     ReportPropertyChanging("DiskWrite_ID");
-                    _DiskWrite_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiskWrite_ID");
+                    _DiskWrite_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiskWrite_ID");
                     ReportPropertyChanged("DiskWrite_ID");
                     OnDiskWrite_IDChanged();
                 }
@@ -194,7 +194,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public double Health {
             get {
@@ -203,7 +203,7 @@ namespace ReportingHelpers {
             set {
                 OnHealthChanging(value);
                 ReportPropertyChanging("Health");
-                _Health = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Health");
+                _Health = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Health");
                 ReportPropertyChanged("Health");
                 OnHealthChanged();
             }
@@ -215,7 +215,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime Timestamp {
             get {
@@ -224,7 +224,7 @@ namespace ReportingHelpers {
             set {
                 OnTimestampChanging(value);
                 ReportPropertyChanging("Timestamp");
-                _Timestamp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Timestamp");
+                _Timestamp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Timestamp");
                 ReportPropertyChanged("Timestamp");
                 OnTimestampChanged();
             }
@@ -236,7 +236,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Machine_fk {
             get {
@@ -245,7 +245,7 @@ namespace ReportingHelpers {
             set {
                 OnMachine_fkChanging(value);
                 ReportPropertyChanging("Machine_fk");
-                _Machine_fk = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Machine_fk");
+                _Machine_fk = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Machine_fk");
                 ReportPropertyChanged("Machine_fk");
                 OnMachine_fkChanged();
             }
@@ -263,13 +263,13 @@ namespace ReportingHelpers {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_DiskWriteHealth_Machines", "Machine")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_DiskWriteHealth_Machines", "Machine")]
         public Machine Machine {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskWriteHealth_Machines", "Machine").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskWriteHealth_Machines", "Machine").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskWriteHealth_Machines", "Machine").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskWriteHealth_Machines", "Machine").Value = value;
             }
         }
         /// <summary>
@@ -277,13 +277,13 @@ namespace ReportingHelpers {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Machine> MachineReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Machine> MachineReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskWriteHealth_Machines", "Machine");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_DiskWriteHealth_Machines", "Machine");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_DiskWriteHealth_Machines", "Machine", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_DiskWriteHealth_Machines", "Machine", value);
                 }
             }
         }
@@ -297,10 +297,10 @@ namespace ReportingHelpers {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="EnrollmentServer")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="EnrollmentServer")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class EnrollmentServer : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class EnrollmentServer : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new EnrollmentServer object.
         /// </summary>
@@ -314,7 +314,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EnrollmentServer_ID {
             get {
@@ -324,7 +324,7 @@ namespace ReportingHelpers {
                 if (_EnrollmentServer_ID != value) {
                     OnEnrollmentServer_IDChanging(value);
                     ReportPropertyChanging("EnrollmentServer_ID");
-                    _EnrollmentServer_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "EnrollmentServer_ID");
+                    _EnrollmentServer_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "EnrollmentServer_ID");
                     ReportPropertyChanged("EnrollmentServer_ID");
                     OnEnrollmentServer_IDChanged();
                 }
@@ -343,13 +343,13 @@ namespace ReportingHelpers {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Machines_EnrollmentServers", "Machine")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Machines_EnrollmentServers", "Machine")]
         public Machine Machine {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_EnrollmentServers", "Machine").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_EnrollmentServers", "Machine").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_EnrollmentServers", "Machine").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_EnrollmentServers", "Machine").Value = value;
             }
         }
         /// <summary>
@@ -357,13 +357,13 @@ namespace ReportingHelpers {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Machine> MachineReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Machine> MachineReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_EnrollmentServers", "Machine");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_EnrollmentServers", "Machine");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_Machines_EnrollmentServers", "Machine", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_Machines_EnrollmentServers", "Machine", value);
                 }
             }
         }
@@ -377,10 +377,10 @@ namespace ReportingHelpers {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="Farm")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="Farm")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Farm : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class Farm : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new Farm object.
         /// </summary>
@@ -397,7 +397,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int Farm_ID {
             get {
@@ -407,7 +407,7 @@ namespace ReportingHelpers {
                 if (_Farm_ID != value) {
                     OnFarm_IDChanging(value);
                     ReportPropertyChanging("Farm_ID");
-                    _Farm_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Farm_ID");
+                    _Farm_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Farm_ID");
                     ReportPropertyChanged("Farm_ID");
                     OnFarm_IDChanged();
                 }
@@ -420,7 +420,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int TuxFarm_ID {
             get {
@@ -429,7 +429,7 @@ namespace ReportingHelpers {
             set {
                 OnTuxFarm_IDChanging(value);
                 ReportPropertyChanging("TuxFarm_ID");
-                _TuxFarm_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TuxFarm_ID");
+                _TuxFarm_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TuxFarm_ID");
                 ReportPropertyChanged("TuxFarm_ID");
                 OnTuxFarm_IDChanged();
             }
@@ -441,7 +441,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Name {
             get {
@@ -450,7 +450,7 @@ namespace ReportingHelpers {
             set {
                 OnNameChanging(value);
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Name");
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Name");
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -462,7 +462,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int Mode {
             get {
@@ -471,7 +471,7 @@ namespace ReportingHelpers {
             set {
                 OnModeChanging(value);
                 ReportPropertyChanging("Mode");
-                _Mode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Mode");
+                _Mode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Mode");
                 ReportPropertyChanged("Mode");
                 OnModeChanged();
             }
@@ -483,7 +483,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PublicKey {
             get {
@@ -492,7 +492,7 @@ namespace ReportingHelpers {
             set {
                 OnPublicKeyChanging(value);
                 ReportPropertyChanging("PublicKey");
-                _PublicKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PublicKey");
+                _PublicKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PublicKey");
                 ReportPropertyChanged("PublicKey");
                 OnPublicKeyChanged();
             }
@@ -504,7 +504,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SecretKey {
             get {
@@ -513,7 +513,7 @@ namespace ReportingHelpers {
             set {
                 OnSecretKeyChanging(value);
                 ReportPropertyChanging("SecretKey");
-                _SecretKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SecretKey");
+                _SecretKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SecretKey");
                 ReportPropertyChanged("SecretKey");
                 OnSecretKeyChanged();
             }
@@ -531,14 +531,14 @@ namespace ReportingHelpers {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Sites_Farms", "Site")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Site> Sites {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Sites_Farms", "Site")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Site> Sites {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Site>("ReportingModel.FK_Sites_Farms", "Site");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Site>("ReportingModel.FK_Sites_Farms", "Site");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Site>("ReportingModel.FK_Sites_Farms", "Site", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Site>("ReportingModel.FK_Sites_Farms", "Site", value);
                 }
             }
         }
@@ -552,10 +552,10 @@ namespace ReportingHelpers {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="Gateway")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="Gateway")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Gateway : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class Gateway : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new Gateway object.
         /// </summary>
@@ -569,7 +569,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Gateway_ID {
             get {
@@ -579,7 +579,7 @@ namespace ReportingHelpers {
                 if (_Gateway_ID != value) {
                     OnGateway_IDChanging(value);
                     ReportPropertyChanging("Gateway_ID");
-                    _Gateway_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Gateway_ID");
+                    _Gateway_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Gateway_ID");
                     ReportPropertyChanged("Gateway_ID");
                     OnGateway_IDChanged();
                 }
@@ -592,7 +592,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> GatewayType_fk {
             get {
@@ -601,7 +601,7 @@ namespace ReportingHelpers {
             set {
                 OnGatewayType_fkChanging(value);
                 ReportPropertyChanging("GatewayType_fk");
-                _GatewayType_fk = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "GatewayType_fk");
+                _GatewayType_fk = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "GatewayType_fk");
                 ReportPropertyChanged("GatewayType_fk");
                 OnGatewayType_fkChanged();
             }
@@ -619,13 +619,13 @@ namespace ReportingHelpers {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Gateways_GatewayTypes", "GatewayType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Gateways_GatewayTypes", "GatewayType")]
         public GatewayType GatewayType {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GatewayType>("ReportingModel.FK_Gateways_GatewayTypes", "GatewayType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GatewayType>("ReportingModel.FK_Gateways_GatewayTypes", "GatewayType").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GatewayType>("ReportingModel.FK_Gateways_GatewayTypes", "GatewayType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GatewayType>("ReportingModel.FK_Gateways_GatewayTypes", "GatewayType").Value = value;
             }
         }
         /// <summary>
@@ -633,13 +633,13 @@ namespace ReportingHelpers {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<GatewayType> GatewayTypeReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<GatewayType> GatewayTypeReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GatewayType>("ReportingModel.FK_Gateways_GatewayTypes", "GatewayType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<GatewayType>("ReportingModel.FK_Gateways_GatewayTypes", "GatewayType");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<GatewayType>("ReportingModel.FK_Gateways_GatewayTypes", "GatewayType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<GatewayType>("ReportingModel.FK_Gateways_GatewayTypes", "GatewayType", value);
                 }
             }
         }
@@ -649,14 +649,14 @@ namespace ReportingHelpers {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_GatewayTunnelledConnections_Gateways", "GatewayTunnelledConnection")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<GatewayTunnelledConnection> GatewayTunnelledConnections {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_GatewayTunnelledConnections_Gateways", "GatewayTunnelledConnection")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<GatewayTunnelledConnection> GatewayTunnelledConnections {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<GatewayTunnelledConnection>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "GatewayTunnelledConnection");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<GatewayTunnelledConnection>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "GatewayTunnelledConnection");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<GatewayTunnelledConnection>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "GatewayTunnelledConnection", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<GatewayTunnelledConnection>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "GatewayTunnelledConnection", value);
                 }
             }
         }
@@ -666,13 +666,13 @@ namespace ReportingHelpers {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Machines_Gateways", "Machine")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Machines_Gateways", "Machine")]
         public Machine Machine {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Gateways", "Machine").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Gateways", "Machine").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Gateways", "Machine").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Gateways", "Machine").Value = value;
             }
         }
         /// <summary>
@@ -680,13 +680,13 @@ namespace ReportingHelpers {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Machine> MachineReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Machine> MachineReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Gateways", "Machine");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Gateways", "Machine");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_Machines_Gateways", "Machine", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_Machines_Gateways", "Machine", value);
                 }
             }
         }
@@ -700,10 +700,10 @@ namespace ReportingHelpers {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="GatewayTunnelledConnection")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="GatewayTunnelledConnection")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GatewayTunnelledConnection : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class GatewayTunnelledConnection : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new GatewayTunnelledConnection object.
         /// </summary>
@@ -720,7 +720,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int TunnelledConnection_ID {
             get {
@@ -730,7 +730,7 @@ namespace ReportingHelpers {
                 if (_TunnelledConnection_ID != value) {
                     OnTunnelledConnection_IDChanging(value);
                     ReportPropertyChanging("TunnelledConnection_ID");
-                    _TunnelledConnection_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TunnelledConnection_ID");
+                    _TunnelledConnection_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TunnelledConnection_ID");
                     ReportPropertyChanged("TunnelledConnection_ID");
                     OnTunnelledConnection_IDChanged();
                 }
@@ -743,7 +743,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int Count {
             get {
@@ -752,7 +752,7 @@ namespace ReportingHelpers {
             set {
                 OnCountChanging(value);
                 ReportPropertyChanging("Count");
-                _Count = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Count");
+                _Count = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Count");
                 ReportPropertyChanged("Count");
                 OnCountChanged();
             }
@@ -764,7 +764,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime Timestamp {
             get {
@@ -773,7 +773,7 @@ namespace ReportingHelpers {
             set {
                 OnTimestampChanging(value);
                 ReportPropertyChanging("Timestamp");
-                _Timestamp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Timestamp");
+                _Timestamp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Timestamp");
                 ReportPropertyChanged("Timestamp");
                 OnTimestampChanged();
             }
@@ -785,7 +785,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Gateway_fk {
             get {
@@ -794,7 +794,7 @@ namespace ReportingHelpers {
             set {
                 OnGateway_fkChanging(value);
                 ReportPropertyChanging("Gateway_fk");
-                _Gateway_fk = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Gateway_fk");
+                _Gateway_fk = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Gateway_fk");
                 ReportPropertyChanged("Gateway_fk");
                 OnGateway_fkChanged();
             }
@@ -812,13 +812,13 @@ namespace ReportingHelpers {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_GatewayTunnelledConnections_Gateways", "Gateway")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_GatewayTunnelledConnections_Gateways", "Gateway")]
         public Gateway Gateway {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Gateway>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "Gateway").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Gateway>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "Gateway").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Gateway>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "Gateway").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Gateway>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "Gateway").Value = value;
             }
         }
         /// <summary>
@@ -826,13 +826,13 @@ namespace ReportingHelpers {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Gateway> GatewayReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Gateway> GatewayReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Gateway>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "Gateway");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Gateway>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "Gateway");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Gateway>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "Gateway", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Gateway>("ReportingModel.FK_GatewayTunnelledConnections_Gateways", "Gateway", value);
                 }
             }
         }
@@ -846,10 +846,10 @@ namespace ReportingHelpers {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="GatewayType")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="GatewayType")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GatewayType : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class GatewayType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new GatewayType object.
         /// </summary>
@@ -864,7 +864,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int GatewayType_ID {
             get {
@@ -874,7 +874,7 @@ namespace ReportingHelpers {
                 if (_GatewayType_ID != value) {
                     OnGatewayType_IDChanging(value);
                     ReportPropertyChanging("GatewayType_ID");
-                    _GatewayType_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "GatewayType_ID");
+                    _GatewayType_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "GatewayType_ID");
                     ReportPropertyChanged("GatewayType_ID");
                     OnGatewayType_IDChanged();
                 }
@@ -887,7 +887,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string GatewayType1 {
             get {
@@ -896,7 +896,7 @@ namespace ReportingHelpers {
             set {
                 OnGatewayType1Changing(value);
                 ReportPropertyChanging("GatewayType1");
-                _GatewayType1 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "GatewayType1");
+                _GatewayType1 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "GatewayType1");
                 ReportPropertyChanged("GatewayType1");
                 OnGatewayType1Changed();
             }
@@ -914,14 +914,14 @@ namespace ReportingHelpers {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Gateways_GatewayTypes", "Gateway")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Gateway> Gateways {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Gateways_GatewayTypes", "Gateway")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Gateway> Gateways {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Gateway>("ReportingModel.FK_Gateways_GatewayTypes", "Gateway");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Gateway>("ReportingModel.FK_Gateways_GatewayTypes", "Gateway");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Gateway>("ReportingModel.FK_Gateways_GatewayTypes", "Gateway", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Gateway>("ReportingModel.FK_Gateways_GatewayTypes", "Gateway", value);
                 }
             }
         }
@@ -935,10 +935,10 @@ namespace ReportingHelpers {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="Group")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="Group")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Group : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class Group : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new Group object.
         /// </summary>
@@ -952,17 +952,17 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] SID {
             get {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_SID);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_SID);
             }
             set {
-                if (!global::System.Data.Objects.DataClasses.StructuralObject.BinaryEquals(_SID, value)) {
+                if (!global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.BinaryEquals(_SID, value)) {
                     OnSIDChanging(value);
                     ReportPropertyChanging("SID");
-                    _SID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SID");
+                    _SID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SID");
                     ReportPropertyChanged("SID");
                     OnSIDChanged();
                 }
@@ -975,7 +975,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string GroupName {
             get {
@@ -984,7 +984,7 @@ namespace ReportingHelpers {
             set {
                 OnGroupNameChanging(value);
                 ReportPropertyChanging("GroupName");
-                _GroupName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "GroupName");
+                _GroupName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "GroupName");
                 ReportPropertyChanged("GroupName");
                 OnGroupNameChanged();
             }
@@ -996,7 +996,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Description {
             get {
@@ -1005,7 +1005,7 @@ namespace ReportingHelpers {
             set {
                 OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }
@@ -1017,7 +1017,7 @@ namespace ReportingHelpers {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DeletedOn {
             get {
@@ -1026,7 +1026,7 @@ namespace ReportingHelpers {
             set {
                 OnDeletedOnChanging(value);
                 ReportPropertyChanging("DeletedOn");
-                _DeletedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletedOn");
+                _DeletedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletedOn");
                 ReportPropertyChanged("DeletedOn");
                 OnDeletedOnChanged();
             }
@@ -1044,14 +1044,14 @@ namespace ReportingHelpers {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Members_Groups", "Member")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Member> Members {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Members_Groups", "Member")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Member> Members {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Member>("ReportingModel.FK_Members_Groups", "Member");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Member>("ReportingModel.FK_Members_Groups", "Member");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Member>("ReportingModel.FK_Members_Groups", "Member", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Member>("ReportingModel.FK_Members_Groups", "Member", value);
                 }
             }
         }

@@ -10,9 +10,9 @@ namespace ReportingHelpers
     /// breaks reading data that was written under the old name.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DetailedServerSessionActivity_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DetailedServerSessionActivity_Result")]
     [global::System.SerializableAttribute()]
-    public class sp_DetailedServerSessionActivity_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class sp_DetailedServerSessionActivity_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         private string _Username;
         private global::System.DateTime _Session_Start_Time;
@@ -48,7 +48,7 @@ namespace ReportingHelpers
         /// here and the true passed to SetValidValue below.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Username
         {
             get
@@ -63,7 +63,7 @@ namespace ReportingHelpers
                 // that does not exist.
                 this.ReportPropertyChanging("Username");
                 // With isNullable set to true, null is stored as given instead of being rejected.
-                _Username = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Username");
+                _Username = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Username");
                 this.ReportPropertyChanged("Username");
             }
         }
@@ -74,7 +74,7 @@ namespace ReportingHelpers
         /// DateTime.MinValue until it is set.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime Session_Start_Time
         {
             get
@@ -87,12 +87,12 @@ namespace ReportingHelpers
                 // This SetValidValue overload returns the DateTime unchanged. Nothing compares it
                 // with Session_End_Time, so an end earlier than the start is stored as given. The
                 // same holds for the State times.
-                _Session_Start_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_Start_Time");
+                _Session_Start_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_Start_Time");
                 this.ReportPropertyChanged("Session_Start_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime Session_End_Time
         {
             get
@@ -102,12 +102,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Session_End_Time");
-                _Session_End_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_End_Time");
+                _Session_End_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_End_Time");
                 this.ReportPropertyChanged("Session_End_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public string State
         {
             get
@@ -120,12 +120,12 @@ namespace ReportingHelpers
                 // isNullable is false, so a null State throws a ConstraintException and the field
                 // keeps its old value. By then the Changing notification above has already been
                 // raised and no Changed follows.
-                _State = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "State");
+                _State = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "State");
                 this.ReportPropertyChanged("State");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime State_Start_Time
         {
             get
@@ -135,12 +135,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("State_Start_Time");
-                _State_Start_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_Start_Time");
+                _State_Start_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_Start_Time");
                 this.ReportPropertyChanged("State_Start_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime State_End_Time
         {
             get
@@ -150,7 +150,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("State_End_Time");
-                _State_End_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_End_Time");
+                _State_End_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_End_Time");
                 this.ReportPropertyChanged("State_End_Time");
             }
         }
@@ -163,9 +163,9 @@ namespace ReportingHelpers
     /// property.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DetailedServerSessionActivity1_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DetailedServerSessionActivity1_Result")]
     [global::System.SerializableAttribute()]
-    public class sp_DetailedServerSessionActivity1_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class sp_DetailedServerSessionActivity1_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         private string _Username;
         private global::System.DateTime _Session_Start_Time;
@@ -198,7 +198,7 @@ namespace ReportingHelpers
         /// Username may be null here too, matching IsNullable=true.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Username
         {
             get
@@ -210,12 +210,12 @@ namespace ReportingHelpers
                 // Report the change before the write and confirm it after. The name string has to
                 // equal the property name.
                 this.ReportPropertyChanging("Username");
-                _Username = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Username");
+                _Username = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Username");
                 this.ReportPropertyChanged("Username");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime Session_Start_Time
         {
             get
@@ -225,12 +225,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Session_Start_Time");
-                _Session_Start_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_Start_Time");
+                _Session_Start_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_Start_Time");
                 this.ReportPropertyChanged("Session_Start_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime Session_End_Time
         {
             get
@@ -240,12 +240,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Session_End_Time");
-                _Session_End_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_End_Time");
+                _Session_End_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_End_Time");
                 this.ReportPropertyChanged("Session_End_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public string State
         {
             get
@@ -257,12 +257,12 @@ namespace ReportingHelpers
                 this.ReportPropertyChanging("State");
                 // A null State throws a ConstraintException. The Changing notification just above
                 // has already gone out.
-                _State = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "State");
+                _State = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "State");
                 this.ReportPropertyChanged("State");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime State_Start_Time
         {
             get
@@ -272,12 +272,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("State_Start_Time");
-                _State_Start_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_Start_Time");
+                _State_Start_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_Start_Time");
                 this.ReportPropertyChanged("State_Start_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime State_End_Time
         {
             get
@@ -287,7 +287,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("State_End_Time");
-                _State_End_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_End_Time");
+                _State_End_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_End_Time");
                 this.ReportPropertyChanged("State_End_Time");
             }
         }
@@ -298,9 +298,9 @@ namespace ReportingHelpers
     /// required. It binds to sp_DetailedUserSessionActivity_Result in ReportingModel.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DetailedUserSessionActivity_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DetailedUserSessionActivity_Result")]
     [global::System.SerializableAttribute()]
-    public class sp_DetailedUserSessionActivity_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class sp_DetailedUserSessionActivity_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         private global::System.DateTime _Session_Start_Time;
         private global::System.DateTime _Session_End_Time;
@@ -332,7 +332,7 @@ namespace ReportingHelpers
         /// DateTime.MinValue.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime Session_Start_Time
         {
             get
@@ -344,12 +344,12 @@ namespace ReportingHelpers
                 // Changing comes before the write so the tracker sees the old value. The name must
                 // match the property.
                 this.ReportPropertyChanging("Session_Start_Time");
-                _Session_Start_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_Start_Time");
+                _Session_Start_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_Start_Time");
                 this.ReportPropertyChanged("Session_Start_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime Session_End_Time
         {
             get
@@ -359,12 +359,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Session_End_Time");
-                _Session_End_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_End_Time");
+                _Session_End_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_End_Time");
                 this.ReportPropertyChanged("Session_End_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public string State
         {
             get
@@ -376,12 +376,12 @@ namespace ReportingHelpers
                 this.ReportPropertyChanging("State");
                 // isNullable false: null is rejected with a ConstraintException and the old value
                 // stays.
-                _State = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "State");
+                _State = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "State");
                 this.ReportPropertyChanged("State");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime State_Start_Time
         {
             get
@@ -391,12 +391,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("State_Start_Time");
-                _State_Start_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_Start_Time");
+                _State_Start_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_Start_Time");
                 this.ReportPropertyChanged("State_Start_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime State_End_Time
         {
             get
@@ -406,7 +406,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("State_End_Time");
-                _State_End_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_End_Time");
+                _State_End_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_End_Time");
                 this.ReportPropertyChanged("State_End_Time");
             }
         }
@@ -418,9 +418,9 @@ namespace ReportingHelpers
     /// property-by-property copy.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DetailedUserSessionActivity1_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DetailedUserSessionActivity1_Result")]
     [global::System.SerializableAttribute()]
-    public class sp_DetailedUserSessionActivity1_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class sp_DetailedUserSessionActivity1_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         private global::System.DateTime _Session_Start_Time;
         private global::System.DateTime _Session_End_Time;
@@ -451,7 +451,7 @@ namespace ReportingHelpers
         /// A row created without the factory holds DateTime.MinValue here until it is assigned.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime Session_Start_Time
         {
             get
@@ -461,12 +461,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Session_Start_Time");
-                _Session_Start_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_Start_Time");
+                _Session_Start_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_Start_Time");
                 this.ReportPropertyChanged("Session_Start_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime Session_End_Time
         {
             get
@@ -476,12 +476,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Session_End_Time");
-                _Session_End_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_End_Time");
+                _Session_End_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_End_Time");
                 this.ReportPropertyChanged("Session_End_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public string State
         {
             get
@@ -493,12 +493,12 @@ namespace ReportingHelpers
                 this.ReportPropertyChanging("State");
                 // A null State throws a ConstraintException after Changing has already been
                 // reported.
-                _State = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "State");
+                _State = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "State");
                 this.ReportPropertyChanged("State");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime State_Start_Time
         {
             get
@@ -508,12 +508,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("State_Start_Time");
-                _State_Start_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_Start_Time");
+                _State_Start_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_Start_Time");
                 this.ReportPropertyChanged("State_Start_Time");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime State_End_Time
         {
             get
@@ -523,7 +523,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("State_End_Time");
-                _State_End_Time = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_End_Time");
+                _State_End_Time = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "State_End_Time");
                 this.ReportPropertyChanged("State_End_Time");
             }
         }
@@ -534,9 +534,9 @@ namespace ReportingHelpers
     /// model and Amount may each be null.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsed_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsed_Result")]
     [global::System.SerializableAttribute()]
-    public class sp_DevicesUsed_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class sp_DevicesUsed_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         private string _Device_Hardware_ID;
         private string _Device_Vendor;
@@ -560,7 +560,7 @@ namespace ReportingHelpers
         /// agree with the model.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public string Device_Hardware_ID
         {
             get
@@ -572,7 +572,7 @@ namespace ReportingHelpers
                 this.ReportPropertyChanging("Device_Hardware_ID");
                 // A null value throws a ConstraintException. An empty string is not null and is
                 // accepted.
-                _Device_Hardware_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Device_Hardware_ID");
+                _Device_Hardware_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Device_Hardware_ID");
                 this.ReportPropertyChanged("Device_Hardware_ID");
             }
         }
@@ -580,7 +580,7 @@ namespace ReportingHelpers
         /// Vendor and model are optional text. Null is stored as given.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Vendor
         {
             get
@@ -590,12 +590,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Vendor");
-                _Device_Vendor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
+                _Device_Vendor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
                 this.ReportPropertyChanged("Device_Vendor");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Model
         {
             get
@@ -605,7 +605,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Model");
-                _Device_Model = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
+                _Device_Model = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
                 this.ReportPropertyChanged("Device_Model");
             }
         }
@@ -614,7 +614,7 @@ namespace ReportingHelpers
         /// coalesce the nulls.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> Amount
         {
             get
@@ -626,7 +626,7 @@ namespace ReportingHelpers
                 this.ReportPropertyChanging("Amount");
                 // The Nullable<int> overload returns the value unchanged. Negative numbers and
                 // null are both kept.
-                _Amount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
+                _Amount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
                 this.ReportPropertyChanged("Amount");
             }
         }
@@ -637,9 +637,9 @@ namespace ReportingHelpers
     /// sp_DevicesUsed1_Result.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsed1_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsed1_Result")]
     [global::System.SerializableAttribute()]
-    public class sp_DevicesUsed1_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class sp_DevicesUsed1_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         private string _Device_Hardware_ID;
         private string _Device_Vendor;
@@ -658,7 +658,7 @@ namespace ReportingHelpers
             return sp_DevicesUsed1_Result;
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public string Device_Hardware_ID
         {
             get
@@ -669,12 +669,12 @@ namespace ReportingHelpers
             {
                 this.ReportPropertyChanging("Device_Hardware_ID");
                 // isNullable false: null throws and the old value stays.
-                _Device_Hardware_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Device_Hardware_ID");
+                _Device_Hardware_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Device_Hardware_ID");
                 this.ReportPropertyChanged("Device_Hardware_ID");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Vendor
         {
             get
@@ -684,12 +684,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Vendor");
-                _Device_Vendor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
+                _Device_Vendor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
                 this.ReportPropertyChanged("Device_Vendor");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Model
         {
             get
@@ -699,7 +699,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Model");
-                _Device_Model = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
+                _Device_Model = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
                 this.ReportPropertyChanged("Device_Model");
             }
         }
@@ -707,7 +707,7 @@ namespace ReportingHelpers
         /// Null Amount is distinct from 0. Handle it before adding counts together.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> Amount
         {
             get
@@ -717,7 +717,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Amount");
-                _Amount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
+                _Amount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
                 this.ReportPropertyChanged("Amount");
             }
         }
@@ -729,9 +729,9 @@ namespace ReportingHelpers
     /// every nullability rule.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsedByGroup_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsedByGroup_Result")]
     [global::System.SerializableAttribute()]
-    public class sp_DevicesUsedByGroup_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class sp_DevicesUsedByGroup_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         private global::System.Nullable<int> _Session_ID;
         private string _Device_Vendor;
@@ -742,7 +742,7 @@ namespace ReportingHelpers
         /// type to that one needs a choice for the null case.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> Session_ID
         {
             get
@@ -754,12 +754,12 @@ namespace ReportingHelpers
                 // Changing must precede the write and Changed must follow it. The name string must
                 // match the property.
                 this.ReportPropertyChanging("Session_ID");
-                _Session_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_ID");
+                _Session_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_ID");
                 this.ReportPropertyChanged("Session_ID");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Vendor
         {
             get
@@ -769,12 +769,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Vendor");
-                _Device_Vendor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
+                _Device_Vendor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
                 this.ReportPropertyChanged("Device_Vendor");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Model
         {
             get
@@ -784,7 +784,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Model");
-                _Device_Model = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
+                _Device_Model = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
                 this.ReportPropertyChanged("Device_Model");
             }
         }
@@ -792,7 +792,7 @@ namespace ReportingHelpers
         /// Null total time is not the same as zero. Totals across rows need to skip or coalesce it.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> Total_time_used
         {
             get
@@ -803,7 +803,7 @@ namespace ReportingHelpers
             {
                 this.ReportPropertyChanging("Total_time_used");
                 // Returned unchanged: null, zero and negative values are all stored as given.
-                _Total_time_used = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Total_time_used");
+                _Total_time_used = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Total_time_used");
                 this.ReportPropertyChanged("Total_time_used");
             }
         }
@@ -814,9 +814,9 @@ namespace ReportingHelpers
     /// sp_DevicesUsedByGroup1_Result. No Create method, because every member accepts null.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsedByGroup1_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsedByGroup1_Result")]
     [global::System.SerializableAttribute()]
-    public class sp_DevicesUsedByGroup1_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class sp_DevicesUsedByGroup1_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         private global::System.Nullable<int> _Session_ID;
         private string _Device_Vendor;
@@ -827,7 +827,7 @@ namespace ReportingHelpers
         /// moving data across.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> Session_ID
         {
             get
@@ -837,12 +837,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Session_ID");
-                _Session_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_ID");
+                _Session_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_ID");
                 this.ReportPropertyChanged("Session_ID");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Vendor
         {
             get
@@ -852,12 +852,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Vendor");
-                _Device_Vendor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
+                _Device_Vendor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
                 this.ReportPropertyChanged("Device_Vendor");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Model
         {
             get
@@ -867,7 +867,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Model");
-                _Device_Model = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
+                _Device_Model = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
                 this.ReportPropertyChanged("Device_Model");
             }
         }
@@ -875,7 +875,7 @@ namespace ReportingHelpers
         /// Null here is distinct from 0 and should be coalesced before summing.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> Total_time_used
         {
             get
@@ -885,7 +885,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Total_time_used");
-                _Total_time_used = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Total_time_used");
+                _Total_time_used = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Total_time_used");
                 this.ReportPropertyChanged("Total_time_used");
             }
         }
@@ -896,9 +896,9 @@ namespace ReportingHelpers
     /// model and Total_time_used may be null.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsedByUsers_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsedByUsers_Result")]
     [global::System.SerializableAttribute()]
-    public class sp_DevicesUsedByUsers_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class sp_DevicesUsedByUsers_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         private int _Session_ID;
         private string _Device_Vendor;
@@ -921,7 +921,7 @@ namespace ReportingHelpers
         /// real Session_ID of 0.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public int Session_ID
         {
             get
@@ -933,12 +933,12 @@ namespace ReportingHelpers
                 this.ReportPropertyChanging("Session_ID");
                 // The int overload returns the value unchanged. Zero and negative ids are
                 // accepted.
-                _Session_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_ID");
+                _Session_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_ID");
                 this.ReportPropertyChanged("Session_ID");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Vendor
         {
             get
@@ -948,12 +948,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Vendor");
-                _Device_Vendor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
+                _Device_Vendor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
                 this.ReportPropertyChanged("Device_Vendor");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Model
         {
             get
@@ -963,7 +963,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Model");
-                _Device_Model = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
+                _Device_Model = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
                 this.ReportPropertyChanged("Device_Model");
             }
         }
@@ -971,7 +971,7 @@ namespace ReportingHelpers
         /// Nullable total: null is not zero, so aggregate with care.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> Total_time_used
         {
             get
@@ -981,7 +981,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Total_time_used");
-                _Total_time_used = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Total_time_used");
+                _Total_time_used = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Total_time_used");
                 this.ReportPropertyChanged("Total_time_used");
             }
         }
@@ -992,9 +992,9 @@ namespace ReportingHelpers
     /// sp_DevicesUsedByUsers1_Result.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsedByUsers1_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="ReportingModel", Name="sp_DevicesUsedByUsers1_Result")]
     [global::System.SerializableAttribute()]
-    public class sp_DevicesUsedByUsers1_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class sp_DevicesUsedByUsers1_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         private int _Session_ID;
         private string _Device_Vendor;
@@ -1015,7 +1015,7 @@ namespace ReportingHelpers
         /// Non-nullable int: an unassigned row reads 0, which looks like a real id.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public int Session_ID
         {
             get
@@ -1027,12 +1027,12 @@ namespace ReportingHelpers
                 // Changing before the write and Changed after it keep the tracker's old and new
                 // values in step.
                 this.ReportPropertyChanging("Session_ID");
-                _Session_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_ID");
+                _Session_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Session_ID");
                 this.ReportPropertyChanged("Session_ID");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Vendor
         {
             get
@@ -1042,12 +1042,12 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Vendor");
-                _Device_Vendor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
+                _Device_Vendor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Vendor");
                 this.ReportPropertyChanged("Device_Vendor");
             }
         }
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public string Device_Model
         {
             get
@@ -1057,7 +1057,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Device_Model");
-                _Device_Model = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
+                _Device_Model = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Device_Model");
                 this.ReportPropertyChanged("Device_Model");
             }
         }
@@ -1065,7 +1065,7 @@ namespace ReportingHelpers
         /// Null and 0 differ here. Coalesce before summing time across rows.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> Total_time_used
         {
             get
@@ -1075,7 +1075,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Total_time_used");
-                _Total_time_used = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Total_time_used");
+                _Total_time_used = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Total_time_used");
                 this.ReportPropertyChanged("Total_time_used");
             }
         }

@@ -7,9 +7,9 @@ namespace ReportingHelpers
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="Guest")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="Guest")]
     [global::System.Serializable()]
-    public class Guest : global::System.Data.Objects.DataClasses.EntityObject
+    public class Guest : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new Guest object.
@@ -26,7 +26,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Hardware_ID
         {
@@ -39,7 +39,7 @@ namespace ReportingHelpers
                 if (_Hardware_ID != value)
                 {
                     this.ReportPropertyChanging("Hardware_ID");
-                    _Hardware_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Hardware_ID");
+                    _Hardware_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Hardware_ID");
                     this.ReportPropertyChanged("Hardware_ID");
                 }
             }
@@ -49,7 +49,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Host_fk
         {
@@ -60,7 +60,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Host_fk");
-                _Host_fk = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Host_fk");
+                _Host_fk = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Host_fk");
                 this.ReportPropertyChanged("Host_fk");
             }
         }
@@ -69,7 +69,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string AzureResourceID
         {
@@ -80,7 +80,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("AzureResourceID");
-                _AzureResourceID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AzureResourceID");
+                _AzureResourceID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AzureResourceID");
                 this.ReportPropertyChanged("AzureResourceID");
             }
         }
@@ -91,16 +91,16 @@ namespace ReportingHelpers
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Machines_Guests", "Machine")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Machines_Guests", "Machine")]
         public Machine Machine
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Guests", "Machine").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Guests", "Machine").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Guests", "Machine").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Guests", "Machine").Value = value;
             }
         }
         /// <summary>
@@ -108,17 +108,17 @@ namespace ReportingHelpers
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Machine> MachineReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Machine> MachineReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Guests", "Machine");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_Machines_Guests", "Machine");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_Machines_Guests", "Machine", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_Machines_Guests", "Machine", value);
                 }
             }
         }
@@ -128,16 +128,16 @@ namespace ReportingHelpers
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Guests_VDIHosts", "VDIHost")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Guests_VDIHosts", "VDIHost")]
         public VDIHost VDIHost
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<VDIHost>("ReportingModel.FK_Guests_VDIHosts", "VDIHost").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<VDIHost>("ReportingModel.FK_Guests_VDIHosts", "VDIHost").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<VDIHost>("ReportingModel.FK_Guests_VDIHosts", "VDIHost").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<VDIHost>("ReportingModel.FK_Guests_VDIHosts", "VDIHost").Value = value;
             }
         }
         /// <summary>
@@ -145,17 +145,17 @@ namespace ReportingHelpers
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<VDIHost> VDIHostReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<VDIHost> VDIHostReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<VDIHost>("ReportingModel.FK_Guests_VDIHosts", "VDIHost");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<VDIHost>("ReportingModel.FK_Guests_VDIHosts", "VDIHost");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<VDIHost>("ReportingModel.FK_Guests_VDIHosts", "VDIHost", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<VDIHost>("ReportingModel.FK_Guests_VDIHosts", "VDIHost", value);
                 }
             }
         }
@@ -165,9 +165,9 @@ namespace ReportingHelpers
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="HostPool")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="HostPool")]
     [global::System.Serializable()]
-    public class HostPool : global::System.Data.Objects.DataClasses.EntityObject
+    public class HostPool : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new HostPool object.
@@ -190,7 +190,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string UniqueHPool_ID
         {
@@ -203,7 +203,7 @@ namespace ReportingHelpers
                 if (_UniqueHPool_ID != value)
                 {
                     this.ReportPropertyChanging("UniqueHPool_ID");
-                    _UniqueHPool_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "UniqueHPool_ID");
+                    _UniqueHPool_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "UniqueHPool_ID");
                     this.ReportPropertyChanged("UniqueHPool_ID");
                 }
             }
@@ -213,7 +213,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> HPool_RASID
         {
@@ -224,7 +224,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPool_RASID");
-                _HPool_RASID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_RASID");
+                _HPool_RASID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_RASID");
                 this.ReportPropertyChanged("HPool_RASID");
             }
         }
@@ -233,7 +233,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string HPool_Name
         {
@@ -244,7 +244,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPool_Name");
-                _HPool_Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "HPool_Name");
+                _HPool_Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "HPool_Name");
                 this.ReportPropertyChanged("HPool_Name");
             }
         }
@@ -253,7 +253,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 HPool_Type
         {
@@ -264,7 +264,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPool_Type");
-                _HPool_Type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_Type");
+                _HPool_Type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_Type");
                 this.ReportPropertyChanged("HPool_Type");
             }
         }
@@ -273,7 +273,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 HPool_MaxSess
         {
@@ -284,7 +284,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPool_MaxSess");
-                _HPool_MaxSess = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_MaxSess");
+                _HPool_MaxSess = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_MaxSess");
                 this.ReportPropertyChanged("HPool_MaxSess");
             }
         }
@@ -293,7 +293,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> HPoolDeleted
         {
@@ -304,7 +304,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPoolDeleted");
-                _HPoolDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPoolDeleted");
+                _HPoolDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPoolDeleted");
                 this.ReportPropertyChanged("HPoolDeleted");
             }
         }
@@ -313,7 +313,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> HPoolCreated
         {
@@ -324,7 +324,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPoolCreated");
-                _HPoolCreated = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPoolCreated");
+                _HPoolCreated = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPoolCreated");
                 this.ReportPropertyChanged("HPoolCreated");
             }
         }
@@ -333,7 +333,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string HPool_ProviderID
         {
@@ -344,7 +344,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPool_ProviderID");
-                _HPool_ProviderID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "HPool_ProviderID");
+                _HPool_ProviderID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "HPool_ProviderID");
                 this.ReportPropertyChanged("HPool_ProviderID");
             }
         }
@@ -353,7 +353,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> HPool_Templated
         {
@@ -364,7 +364,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPool_Templated");
-                _HPool_Templated = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_Templated");
+                _HPool_Templated = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_Templated");
                 this.ReportPropertyChanged("HPool_Templated");
             }
         }
@@ -373,7 +373,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> HPool_Autoscale
         {
@@ -384,7 +384,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPool_Autoscale");
-                _HPool_Autoscale = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_Autoscale");
+                _HPool_Autoscale = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_Autoscale");
                 this.ReportPropertyChanged("HPool_Autoscale");
             }
         }
@@ -393,7 +393,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> HPool_RemoveHosts
         {
@@ -404,7 +404,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPool_RemoveHosts");
-                _HPool_RemoveHosts = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_RemoveHosts");
+                _HPool_RemoveHosts = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_RemoveHosts");
                 this.ReportPropertyChanged("HPool_RemoveHosts");
             }
         }
@@ -413,7 +413,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> HPool_PowerOnDemand
         {
@@ -424,7 +424,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPool_PowerOnDemand");
-                _HPool_PowerOnDemand = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_PowerOnDemand");
+                _HPool_PowerOnDemand = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HPool_PowerOnDemand");
                 this.ReportPropertyChanged("HPool_PowerOnDemand");
             }
         }
@@ -433,7 +433,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string HPool_AzureID
         {
@@ -444,7 +444,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HPool_AzureID");
-                _HPool_AzureID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "HPool_AzureID");
+                _HPool_AzureID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "HPool_AzureID");
                 this.ReportPropertyChanged("HPool_AzureID");
             }
         }
@@ -455,18 +455,18 @@ namespace ReportingHelpers
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_HostPoolActions_HostPools", "HostPoolAction")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<HostPoolAction> HostPoolActions
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_HostPoolActions_HostPools", "HostPoolAction")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<HostPoolAction> HostPoolActions
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<HostPoolAction>("ReportingModel.FK_HostPoolActions_HostPools", "HostPoolAction");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<HostPoolAction>("ReportingModel.FK_HostPoolActions_HostPools", "HostPoolAction");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<HostPoolAction>("ReportingModel.FK_HostPoolActions_HostPools", "HostPoolAction", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<HostPoolAction>("ReportingModel.FK_HostPoolActions_HostPools", "HostPoolAction", value);
                 }
             }
         }
@@ -476,18 +476,18 @@ namespace ReportingHelpers
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Machines_HostPools", "Machine")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<Machine> Machines
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_Machines_HostPools", "Machine")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Machine> Machines
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Machine>("ReportingModel.FK_Machines_HostPools", "Machine");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Machine>("ReportingModel.FK_Machines_HostPools", "Machine");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Machine>("ReportingModel.FK_Machines_HostPools", "Machine", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Machine>("ReportingModel.FK_Machines_HostPools", "Machine", value);
                 }
             }
         }
@@ -497,9 +497,9 @@ namespace ReportingHelpers
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="HostPoolAction")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="HostPoolAction")]
     [global::System.Serializable()]
-    public class HostPoolAction : global::System.Data.Objects.DataClasses.EntityObject
+    public class HostPoolAction : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new HostPoolAction object.
@@ -526,7 +526,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 HostPoolActions_ID
         {
@@ -539,7 +539,7 @@ namespace ReportingHelpers
                 if (_HostPoolActions_ID != value)
                 {
                     this.ReportPropertyChanging("HostPoolActions_ID");
-                    _HostPoolActions_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HostPoolActions_ID");
+                    _HostPoolActions_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HostPoolActions_ID");
                     this.ReportPropertyChanged("HostPoolActions_ID");
                 }
             }
@@ -549,7 +549,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Machine_fk
         {
@@ -560,7 +560,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Machine_fk");
-                _Machine_fk = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Machine_fk");
+                _Machine_fk = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Machine_fk");
                 this.ReportPropertyChanged("Machine_fk");
             }
         }
@@ -569,7 +569,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string HostPool_fk
         {
@@ -580,7 +580,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HostPool_fk");
-                _HostPool_fk = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "HostPool_fk");
+                _HostPool_fk = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "HostPool_fk");
                 this.ReportPropertyChanged("HostPool_fk");
             }
         }
@@ -589,7 +589,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Action
         {
@@ -600,7 +600,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Action");
-                _Action = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Action");
+                _Action = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Action");
                 this.ReportPropertyChanged("Action");
             }
         }
@@ -609,7 +609,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Source
         {
@@ -620,7 +620,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Source");
-                _Source = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Source");
+                _Source = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Source");
                 this.ReportPropertyChanged("Source");
             }
         }
@@ -629,7 +629,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime Timestamp
         {
@@ -640,7 +640,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Timestamp");
-                _Timestamp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Timestamp");
+                _Timestamp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Timestamp");
                 this.ReportPropertyChanged("Timestamp");
             }
         }
@@ -651,16 +651,16 @@ namespace ReportingHelpers
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_HostPoolActions_Machines", "Machine")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_HostPoolActions_Machines", "Machine")]
         public Machine Machine
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_HostPoolActions_Machines", "Machine").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_HostPoolActions_Machines", "Machine").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_HostPoolActions_Machines", "Machine").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_HostPoolActions_Machines", "Machine").Value = value;
             }
         }
         /// <summary>
@@ -668,17 +668,17 @@ namespace ReportingHelpers
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Machine> MachineReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Machine> MachineReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_HostPoolActions_Machines", "Machine");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Machine>("ReportingModel.FK_HostPoolActions_Machines", "Machine");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_HostPoolActions_Machines", "Machine", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Machine>("ReportingModel.FK_HostPoolActions_Machines", "Machine", value);
                 }
             }
         }
@@ -688,16 +688,16 @@ namespace ReportingHelpers
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_HostPoolActions_HostPools", "HostPool")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_HostPoolActions_HostPools", "HostPool")]
         public HostPool HostPool
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<HostPool>("ReportingModel.FK_HostPoolActions_HostPools", "HostPool").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<HostPool>("ReportingModel.FK_HostPoolActions_HostPools", "HostPool").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<HostPool>("ReportingModel.FK_HostPoolActions_HostPools", "HostPool").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<HostPool>("ReportingModel.FK_HostPoolActions_HostPools", "HostPool").Value = value;
             }
         }
         /// <summary>
@@ -705,17 +705,17 @@ namespace ReportingHelpers
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<HostPool> HostPoolReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<HostPool> HostPoolReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<HostPool>("ReportingModel.FK_HostPoolActions_HostPools", "HostPool");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<HostPool>("ReportingModel.FK_HostPoolActions_HostPools", "HostPool");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<HostPool>("ReportingModel.FK_HostPoolActions_HostPools", "HostPool", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<HostPool>("ReportingModel.FK_HostPoolActions_HostPools", "HostPool", value);
                 }
             }
         }
@@ -725,9 +725,9 @@ namespace ReportingHelpers
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="HostType")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="HostType")]
     [global::System.Serializable()]
-    public class HostType : global::System.Data.Objects.DataClasses.EntityObject
+    public class HostType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new HostType object.
@@ -746,7 +746,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 HostType_ID
         {
@@ -759,7 +759,7 @@ namespace ReportingHelpers
                 if (_HostType_ID != value)
                 {
                     this.ReportPropertyChanging("HostType_ID");
-                    _HostType_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HostType_ID");
+                    _HostType_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HostType_ID");
                     this.ReportPropertyChanged("HostType_ID");
                 }
             }
@@ -769,7 +769,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string HostType1
         {
@@ -780,7 +780,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("HostType1");
-                _HostType1 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "HostType1");
+                _HostType1 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "HostType1");
                 this.ReportPropertyChanged("HostType1");
             }
         }
@@ -791,18 +791,18 @@ namespace ReportingHelpers
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_VDIHosts_HostTypes", "VDIHost")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<VDIHost> VDIHosts
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_VDIHosts_HostTypes", "VDIHost")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<VDIHost> VDIHosts
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<VDIHost>("ReportingModel.FK_VDIHosts_HostTypes", "VDIHost");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<VDIHost>("ReportingModel.FK_VDIHosts_HostTypes", "VDIHost");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<VDIHost>("ReportingModel.FK_VDIHosts_HostTypes", "VDIHost", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<VDIHost>("ReportingModel.FK_VDIHosts_HostTypes", "VDIHost", value);
                 }
             }
         }
@@ -812,9 +812,9 @@ namespace ReportingHelpers
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="IdleConnection")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="ReportingModel", Name="IdleConnection")]
     [global::System.Serializable()]
-    public class IdleConnection : global::System.Data.Objects.DataClasses.EntityObject
+    public class IdleConnection : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new IdleConnection object.
@@ -837,7 +837,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 IdleConnection_ID
         {
@@ -850,7 +850,7 @@ namespace ReportingHelpers
                 if (_IdleConnection_ID != value)
                 {
                     this.ReportPropertyChanging("IdleConnection_ID");
-                    _IdleConnection_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IdleConnection_ID");
+                    _IdleConnection_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IdleConnection_ID");
                     this.ReportPropertyChanged("IdleConnection_ID");
                 }
             }
@@ -860,7 +860,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime Started
         {
@@ -871,7 +871,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Started");
-                _Started = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Started");
+                _Started = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Started");
                 this.ReportPropertyChanged("Started");
             }
         }
@@ -880,7 +880,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime Ended
         {
@@ -891,7 +891,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("Ended");
-                _Ended = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Ended");
+                _Ended = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Ended");
                 this.ReportPropertyChanged("Ended");
             }
         }
@@ -900,7 +900,7 @@ namespace ReportingHelpers
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 RDConnection_fk
         {
@@ -911,7 +911,7 @@ namespace ReportingHelpers
             set
             {
                 this.ReportPropertyChanging("RDConnection_fk");
-                _RDConnection_fk = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RDConnection_fk");
+                _RDConnection_fk = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RDConnection_fk");
                 this.ReportPropertyChanged("RDConnection_fk");
             }
         }
@@ -922,16 +922,16 @@ namespace ReportingHelpers
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_IdleConnections_RDConnections", "RDConnection")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("ReportingModel", "FK_IdleConnections_RDConnections", "RDConnection")]
         public RDConnection RDConnection
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RDConnection>("ReportingModel.FK_IdleConnections_RDConnections", "RDConnection").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RDConnection>("ReportingModel.FK_IdleConnections_RDConnections", "RDConnection").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RDConnection>("ReportingModel.FK_IdleConnections_RDConnections", "RDConnection").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RDConnection>("ReportingModel.FK_IdleConnections_RDConnections", "RDConnection").Value = value;
             }
         }
         /// <summary>
@@ -939,17 +939,17 @@ namespace ReportingHelpers
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<RDConnection> RDConnectionReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<RDConnection> RDConnectionReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RDConnection>("ReportingModel.FK_IdleConnections_RDConnections", "RDConnection");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RDConnection>("ReportingModel.FK_IdleConnections_RDConnections", "RDConnection");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<RDConnection>("ReportingModel.FK_IdleConnections_RDConnections", "RDConnection", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<RDConnection>("ReportingModel.FK_IdleConnections_RDConnections", "RDConnection", value);
                 }
             }
         }

@@ -5,6 +5,7 @@ using CSHelpers;
 using ReportingCommon.Model;
 using ReportingCommon.Repositories;
 using ReportingHelpers;
+using IdleConnection = ReportingHelpers.IdleConnection;
 
 namespace ReportingCommon.Logic
 {

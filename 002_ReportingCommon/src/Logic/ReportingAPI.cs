@@ -10,6 +10,9 @@ using System.DirectoryServices.AccountManagement;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
+using ApplicationConnection = ReportingCommon.Model.ApplicationConnection;
+using Notification = ReportingCommon.Model.Notification;
+using UserExperience = ReportingCommon.Model.UserExperience;
 
 namespace ReportingCommon.Logic
 {
@@ -41,6 +44,33 @@ namespace ReportingCommon.Logic
             GroupingSuggestionsAction3 = 11,
         }
 
+        private enum MachineType
+        {
+            VDI = Commands.REPORTING_TYPE_VDIHOST,
+            Guest = Commands.REPORTING_TYPE_GUEST,
+            PublishingAgent = Commands.REPORTING_TYPE_PA
+        }
+
+        private enum MachineCounterType
+        {
+            CPU = GlobalConsts.REPORTING_COUNTER_CPU,
+            Memory = GlobalConsts.REPORTING_COUNTER_MEM,
+            DiskRead = GlobalConsts.REPORTING_COUNTER_DISK_READ,
+            DiskWrite = GlobalConsts.REPORTING_COUNTER_DISK_WRITE
+        }
+
+        private enum SessionState
+        {
+            Started,
+            Disconnected,
+            Ended
+        }
+
+        private enum ResourceState
+        {
+            Stopped
+        }
+
         internal void LogInfo(string message)
         {
             Logging.LogEx(LogLevel.Info, message);
@@ -64,6 +94,7 @@ namespace ReportingCommon.Logic
             Settings.Default.SSRS_REPORTS = settings.SsrsReports ?? "Reports_RASREPORTING";
             Settings.Default.SSRS_REPORTSERVER = settings.SsrsReportServer ?? "ReportServer_SQL2XREPORTING";
             Settings.Default.SSRS_REPORTSFOLDER = settings.SsrsReportsFolder ?? "2XReporting";
+            ReportingSSRS.Constants.REPORTS_FOLDER = Settings.Default.SSRS_REPORTSFOLDER;
             Settings.Default.TUX_REPORTSFOLDER = settings.TuxReportsFolder ?? "CALRETRA Reports";
             Settings.Default.INSTANCENAME = settings.InstanceName ?? "SQL2XREPORTING";
             Settings.Default.DATABASENAME = settings.DatabaseName ?? "2XReporting";

@@ -1,9 +1,6 @@
 using CSHelpers;
-using ReportingCommon.Handlers;
-using ReportingCommon.Interfaces;
 using ReportingCommon.Model;
 using Microsoft.Win32;
-using ReportingHelpers.DataModels;
 using ReportingHelpers.ReportService2010;
 using ReportingSSRS;
 using ReportingSSRS.WebServiceModels.Deploy;

@@ -1,12 +1,9 @@
 using CSHelpers;
-using ReportingCommon.Interfaces;
 using ReportingCommon.Model;
 using ReportingCommon.Repositories;
 using Microsoft.Win32;
 using ReportingHelpers;
-using ReportingHelpers.DataModels;
 using ReportingSSRS;
-using ReportingSSRS.WebServiceModels.DataConsumption;
 using System;
 using System.Collections.Generic;
 using System.DirectoryServices.AccountManagement;
@@ -206,8 +203,12 @@ namespace ReportingCommon.Logic
         {
             Logging.LogEx(LogLevel.INF, 101, 0, "Checking that all reports are deployed");
 
-            // Only the report count is compared, so extra reports can hide missing ones.
-            if (SSRSLogic.AreAllReportsDeployed() < Constants.REPORTS_STRUCTURE.Length)
+            // Only the report count is compared, so extra reports can hide missing ones. A server
+            // without the reports folder yet fails the count: it holds no reports.
+            int deployed;
+            try { deployed = SSRSLogic.AreAllReportsDeployed(); }
+            catch (Exception) { deployed = 0; }
+            if (deployed < Constants.REPORTS_STRUCTURE.Length)
             {
                 return false;
             }

@@ -54,6 +54,39 @@ namespace ReportingCommon.Model
         public const ushort REPORTING_CMD_ACTIVEDISKWRITE_QUERY = 32;
         public const ushort REPORTING_CMD_ACTIVEDISKWRITE_REPLY = 33;
 
+        /// <summary>
+        /// The commands that ClientConnection dispatches, by the codes above.
+        /// </summary>
+        public enum eCmd : ushort
+        {
+            Version = REPORTING_CMD_VERSION_QUERY,
+            Init = REPORTING_CMD_INIT_QUERY,
+            ServerList = REPORTING_CMD_SVRLIST,
+            ServerInfo = REPORTING_CMD_DEVICEINFO,
+            Session = REPORTING_CMD_SESSINFO,
+            AppState = REPORTING_CMD_AUDITINFO,
+            UserInfo = REPORTING_CMD_USERINFO,
+            OSInfo = REPORTING_CMD_OSINFO,
+            GuestInfo = REPORTING_CMD_GUESTINFO,
+            AgentState = REPORTING_CMD_AGENTSTATUS,
+            ReportListQuery = REPORTING_CMD_GETREPORTLIST,
+            ServerHealth = REPORTING_CMD_PERFINFO,
+            Notification = REPORTING_CMD_NOTIFICATION,
+            ReloadSettings = REPORTING_CMD_RELOADSETTINGS,
+            ActiveSessions = REPORTING_CMD_ACTIVESESSIONS_QUERY,
+            CpuHealth = REPORTING_CMD_ACTIVECPU_QUERY,
+            MemHealth = REPORTING_CMD_ACTIVEMEM_QUERY,
+            UserExperience = REPORTING_CMD_SESSIONDETAILSINFO,
+            LogonDetails = REPORTING_CMD_LOGONDETAILSINFO,
+            HostPool = REPORTING_CMD_HOSTPOOLLIST,
+            HPAction = REPORTING_CMD_HPACTIONINFO,
+            CostOptimizationSettings = REPORTING_CMD_AISETTINGS,
+            DiskOptimizationInfo = REPORTING_CMD_DISKCOSTOPTINFO,
+            SharedSecret = REPORTING_CMD_SHAREDSECRET
+        }
+
+        public const int WEEK_IN_SECONDS = 7 * 24 * 60 * 60;
+
         public const ushort P_V_TYPE_NOTFOUND = 0;
         public const ushort P_V_TYPE_SERVER = 1;
         public const ushort P_V_TYPE_HOST = 2;

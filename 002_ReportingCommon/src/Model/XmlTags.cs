@@ -1,4 +1,3 @@
-using ReportingHelpers.DataContracts;
 
 namespace ReportingCommon.Model
 {

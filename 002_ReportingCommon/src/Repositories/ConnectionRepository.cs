@@ -1346,7 +1346,7 @@ namespace ReportingCommon.Repositories
                         {
                             // A detached component is attached so this context tracks the change
                             // to Ended. Without the attach, SaveChanges would not write it.
-                            if (compConnect.EntityState == System.Data.EntityState.Detached)
+                            if (compConnect.EntityState == System.Data.Entity.EntityState.Detached)
                             {
                                 myEntity.ComponentsConnections.Attach(compConnect);
                             }
@@ -1397,7 +1397,7 @@ namespace ReportingCommon.Repositories
                             {
                                 // The same attach as in ClosePAConnection, so the change to Ended
                                 // is tracked and saved.
-                                if (compConnect.EntityState == System.Data.EntityState.Detached)
+                                if (compConnect.EntityState == System.Data.Entity.EntityState.Detached)
                                 {
                                     myEntity.ComponentsConnections.Attach(compConnect);
                                 }

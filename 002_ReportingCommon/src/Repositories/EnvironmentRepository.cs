@@ -905,7 +905,7 @@ namespace ReportingCommon.Repositories
         {
             try
             {
-                if (guest.EntityState == System.Data.EntityState.Detached)
+                if (guest.EntityState == System.Data.Entity.EntityState.Detached)
                     myEntity.Guests.Attach(guest);
 
                 // After the attach, this lookup can return the same tracked instance that was
@@ -1280,7 +1280,7 @@ namespace ReportingCommon.Repositories
         {
             try
             {
-                if (connectedComponent.EntityState == System.Data.EntityState.Detached)
+                if (connectedComponent.EntityState == System.Data.Entity.EntityState.Detached)
                     myEntity.ComponentsConnections.Attach(connectedComponent);
 
                 myEntity.ComponentsConnections.ApplyCurrentValues(connectedComponent);
@@ -1765,7 +1765,7 @@ namespace ReportingCommon.Repositories
             {
                 // A detached machine is attached first so ApplyCurrentValues finds a tracked entry
                 // with the same key.
-                if (machine.EntityState == System.Data.EntityState.Detached)
+                if (machine.EntityState == System.Data.Entity.EntityState.Detached)
                     myEntity.Machines.Attach(machine);
                 
                 myEntity.Machines.ApplyCurrentValues(machine);

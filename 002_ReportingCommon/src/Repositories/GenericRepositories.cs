@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using ReportingHelpers;
 using CSHelpers;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace ReportingCommon.Repositories
 {
