@@ -216,8 +216,6 @@ namespace ReportingCommon.Repositories
         /// <param name="PublishingAgentConnectionsRetention">Publishing agent connections retention.</param>
         internal bool CleanPublishingAgentConnections(DateTime PublishingAgentConnectionsRetention)
         {
-            // Emptiness is tested on PublishingAgentConnections, but the purge below calls the
-            // gateway tunnelled connections procedure with this retention date.
             try
             {
                 if (myEntity.PublishingAgentConnections.Count() <= 0)
@@ -225,10 +223,7 @@ namespace ReportingCommon.Repositories
                     return true;
                 }
 
-                // This is the same procedure that CleanGatewayTunnelledConnections calls, so it
-                // purges the gateway tunnelled connection table using the publishing agent
-                // retention date.
-                myEntity.sp_CleanGatewayTunnelledConnectionsHP(PublishingAgentConnectionsRetention);
+                myEntity.sp_CleanPublishingAgentConnectionsHP(PublishingAgentConnectionsRetention);
 
                 Logging.LogEx(LogLevel.Major, 101, 0, "Publishing Agent Connection Retention Done");
                 return true;
