@@ -11,7 +11,7 @@ namespace ReportingTests
     /// </summary>
     public static class World
     {
-        public static void Start(string rsVersion = "13")
+        public static void Start(string rsVersion = "13", int ssrsPort = 0)
         {
             RegistryKey key = Registry.LocalMachine.CreateSubKey("Software\\CALRETRA\\Setup\\2XREPORTING");
             key.SetValue("RSVersion", rsVersion);
@@ -19,7 +19,8 @@ namespace ReportingTests
             key.SetValue("ProductDir", AppDomain.CurrentDomain.BaseDirectory);
             SqlServer.InMemory.InMemoryDatabase.Drop("2XReporting");
             Cache._ThreadShared = null;
-            new ReportingAPI().InitParams(new PropSettings());
+            System.IO.Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            new ReportingAPI().InitParams(new PropSettings { SsrsPort = ssrsPort });
             GlobalConsts.ErrorCode = ReplyCodes.Ok;
         }
     }
