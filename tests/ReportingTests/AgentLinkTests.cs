@@ -1,12 +1,55 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Xml.Linq;
+using ReportingCommon.Logic;
+using ReportingCommon.Repositories;
 using Xunit;
 
 namespace ReportingTests
 {
     public class AgentLinkTests
     {
+        // Agent ids of machines other than guests are stored combined with their type (high word):
+        // terminal server 3 is 1:3, the agent 7 is 6:7.
+        const string Server3 = "4294967299", Agent7 = "25769803783";
+        static readonly DateTime Started = new DateTime(2024, 5, 1, 9, 0, 0);
+
         public AgentLinkTests()
         {
             World.Start();
+        }
+
+        /// <summary>
+        /// One item of a body: an element named after its model class, one element per property.
+        /// </summary>
+        static XElement Item(string type, object properties)
+        {
+            return new XElement(type, properties.GetType().GetProperties().Select(p =>
+            {
+                object value = p.GetValue(properties);
+                return new XElement(p.Name, value is byte[] bytes ? Convert.ToBase64String(bytes) : value);
+            }));
+        }
+
+        static Tuple<ushort, XElement> Init(Agent agent, int farm = 1)
+        {
+            agent.Send(3, Item("TUXEnvironment", new
+            {
+                FarmID = farm, SiteID = 1, TuxPAID = 7, FarmName = "Farm", FarmMode = 0, SiteName = "Site", PubAgName = "pa",
+                Language = "en", OperatingSystem = "Windows Server 2022", TimeZone = "UTC", CustomFolder = ""
+            }));
+            return agent.Receive();
+        }
+
+        static XElement Session()
+        {
+            return Item("Session", new
+            {
+                ClientName = "client1", ServerID = 3, User = "alice", MachineType = 1, SessionID = 5, SessionType = 1,
+                SessionName = "RDP-Tcp#1", SessionState = 0, Protocol = 1, SID = Encoding.ASCII.GetBytes("S-1-5-21-1"),
+                Timestamp = Started, SessionStarted = Started, Ended = Started, HPoolID = 0, HPoolType = 0
+            });
         }
 
         [Fact]
@@ -33,6 +76,149 @@ namespace ReportingTests
                 Assert.Equal(2, reply.Item1);
                 Assert.Equal("0", reply.Item2.Element("Error").Value);
             }
+        }
+
+        [Fact]
+        public void InitStoresTheFarmAndAnotherFarmIsRefusedAndDisconnected()
+        {
+            using (var agent = new Agent())
+            {
+                var reply = Init(agent);
+                Assert.Equal(4, reply.Item1);
+                Assert.Equal("0", reply.Item2.Element("Error").Value);
+                var db = new EnvironmentRepository().myEntity;
+                Assert.Equal("Farm", db.Farms.Single(f => f.TuxFarm_ID == 1).Name);
+                Assert.Equal("Site", db.Sites.Single(s => s.Site_ID == 1).Name);
+                Assert.Equal("pa", db.Machines.Single(m => m.UniqueMachine_ID == Agent7).Name);
+                Assert.Single(db.PublishingAgentConnections, c => c.PublishingAgent_fk == Agent7);
+
+                using (var other = new Agent())
+                {
+                    reply = Init(other, farm: 2);
+                    Assert.Equal(4, reply.Item1);
+                    Assert.Equal("2", reply.Item2.Element("Error").Value);
+                    Assert.Equal(0, other.Read());
+                }
+                Assert.Single(new EnvironmentRepository().myEntity.Farms);
+            }
+        }
+
+        [Fact]
+        public void TheServerListStoresMachinesUnderTheirCombinedIdsAndLaterReportsUpdateThem()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(5, Item("Servers", new
+                {
+                    SiteID = 1, ServerHash = "h1",
+                    Machines = Item("MachineInfo", new { MachineID = 3, MachineName = "ts1", TimeZone = "UTC", MachineType = 1 })
+                }));
+                agent.Send(10, Item("OSInfo", new { MachineID = 3, MachineType = 1, OperatingSystem = "Windows Server 2019", Language = "de" }));
+                agent.Send(12, Item("AgentState", new { MachineID = 3, MachineType = 1, State = 4, Timestamp = Started, PublishingAgent = Agent7 }));
+                agent.Sync();
+            }
+            var db = new EnvironmentRepository().myEntity;
+            var machine = db.Machines.Single(m => m.UniqueMachine_ID == Server3);
+            Assert.Equal(new object[] { "ts1", 3, 1, "Windows Server 2019", "de" },
+                new object[] { machine.Name, machine.TuxMachine_ID, machine.Site_fk, machine.OperatingSystem, machine.Language });
+            Assert.Single(db.TerminalServers, t => t.TerminalServer_ID == Server3);
+            Assert.Equal("h1", db.Sites.Single().ServerHash);
+            Assert.Equal(4, db.MachineStateLogs.Single(l => l.Machine_fk == Server3).MachineState_fk);
+        }
+
+        [Fact]
+        public void ASessionOpensItsSessionAndConnectionAndAnAppIsStoredAgainstIt()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(7, Session());
+                agent.Send(8, Item("ApplicationConnection", new
+                {
+                    ServerID = 3, MachineType = 1, Started = Started.AddMinutes(1), Ended = Started.AddMinutes(1),
+                    AppID = 1, AppName = "notepad", PID = 42, SessionID = 5, SessionStarted = Started
+                }));
+                agent.Sync();
+
+                var db = new ConnectionRepository().myEntity;
+                var session = db.RDSessions.Single();
+                Assert.Equal(new object[] { 5, Server3, Started, Started, "alice" },
+                    new object[] { session.RDPSession_ID, session.Machine_fk, session.Started, session.Ended, db.Users.Single().Username });
+                var connection = db.RDConnections.Single();
+                Assert.Equal(new object[] { session.Session_ID, "client1", Started }, new object[] { connection.Session_fk, connection.Device_fk, connection.Ended });
+                var app = db.ApplicationConnections.Single();
+                Assert.Equal(new object[] { session.Session_ID, "notepad", 42 }, new object[] { app.Session_fk, app.ApplicationName, app.PID });
+            }
+        }
+
+        [Fact]
+        public void HealthCountersAreStoredAndTheQueriesAnswerWithTheNamedMachinesCounter()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                foreach (var counter in new[] { new { ServerID = 3, CounterType = 0, Counter = 40 }, new { ServerID = 3, CounterType = 1, Counter = 60 },
+                    new { ServerID = 4, CounterType = 0, Counter = 10 }, new { ServerID = 4, CounterType = 1, Counter = 20 } })
+                    agent.Send(15, Item("MachineHealth", new { counter.ServerID, ServerType = 1, counter.CounterType, counter.Counter, Timestamp = Started }));
+
+                foreach (var query in new[] { Tuple.Create(20, 21, "40"), Tuple.Create(22, 23, "60") })
+                {
+                    agent.Send((ushort)query.Item1, Item("MachineHealth", new { ServerID = 3, ServerType = 1 }));
+                    var reply = agent.Receive();
+                    Assert.Equal(query.Item2, reply.Item1);
+                    var health = reply.Item2.Elements("MachineHealth").Single();
+                    Assert.Equal(new[] { Server3, query.Item3 }, new[] { health.Element("ServerID").Value, health.Element("Counter").Value });
+                }
+            }
+            var db = new EnvironmentRepository().myEntity;
+            Assert.Equal(40, db.ProcessorHealths.Single(h => h.Machine_fk == Server3 && h.Timestamp == Started).Health);
+            Assert.Equal(60, db.MemoryHealths.Single(h => h.Machine_fk == Server3 && h.Timestamp == Started).Health);
+        }
+
+        [Fact]
+        public void ANotificationIsStored()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(16, Item("Notification", new { NotifType = 3, NotifMsg = "disk full", Timestamp = Started }));
+                agent.Sync();
+            }
+            var notification = new EnvironmentRepository().myEntity.Notifications.Single();
+            Assert.Equal(new object[] { 3, "disk full", Started }, new object[] { notification.Type, notification.Message, notification.Timestamp });
+        }
+
+        [Fact]
+        public void TheReportListQueryIsAnsweredWithTheDeployedSections()
+        {
+            StaticLogic.CheckDeployedReports();
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(13, Item("ReportListQuery", new { Language = "en", CustomFolder = "" }));
+                var reply = agent.Receive();
+                Assert.Equal(14, reply.Item1);
+                var sections = reply.Item2.Elements("Section").Select(s => s.Element("SectionName").Value).ToList();
+                Assert.Equal(5, sections.Count);
+                Assert.Contains("Applications", sections);
+            }
+        }
+
+        [Fact]
+        public void TheAgentDisconnectingEndsItsConnections()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(7, Session());
+                agent.Sync();
+            }
+            var db = new ConnectionRepository().myEntity;
+            Assert.True(db.RDConnections.Single().Ended > Started);
+            Assert.True(db.RDSessions.Single().Ended > Started);
+            var pa = db.PublishingAgentConnections.Single(c => c.PublishingAgent_fk == Agent7);
+            Assert.True(pa.Ended > pa.Started);
         }
     }
 }

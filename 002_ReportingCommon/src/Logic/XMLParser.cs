@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Xml.Linq;
@@ -39,7 +40,7 @@ namespace ReportingCommon.Logic
             try
             {
                 var serializer = new XmlSerializer(typeof(T));
-                return document.Root.Elements(typeof(T).Name).Select(e => (T)serializer.Deserialize(e.CreateReader())).ToList();
+                return document.Root.Elements(typeof(T).Name).Select(e => (T)serializer.Deserialize(new StringReader(e.ToString()))).ToList();
             }
             catch (Exception e)
             {
