@@ -1,4 +1,3 @@
-
 namespace ReportingCommon.Model
 {
     public static class XmlTags
