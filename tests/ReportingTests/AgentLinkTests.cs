@@ -128,7 +128,7 @@ namespace ReportingTests
         }
 
         [Fact]
-        public void ASessionOpensItsSessionAndConnectionAndAnAppIsStoredAgainstIt()
+        public void ASessionOpensItsSessionAndConnectionIsListedActiveAndAnAppIsStoredAgainstIt()
         {
             using (var agent = new Agent())
             {
@@ -149,6 +149,11 @@ namespace ReportingTests
                 Assert.Equal(new object[] { session.Session_ID, "client1", Started }, new object[] { connection.Session_fk, connection.Device_fk, connection.Ended });
                 var app = db.ApplicationConnections.Single();
                 Assert.Equal(new object[] { session.Session_ID, "notepad", 42 }, new object[] { app.Session_fk, app.ApplicationName, app.PID });
+
+                agent.Send(18, Item("Session", new { ServerID = 3, MachineType = 1 }));
+                var reply = agent.Receive();
+                Assert.Equal(19, reply.Item1);
+                Assert.Equal("alice", reply.Item2.Element("Session").Element("User").Value);
             }
         }
 

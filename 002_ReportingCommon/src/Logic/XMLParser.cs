@@ -70,10 +70,9 @@ namespace ReportingCommon.Logic
             var none = new XmlSerializerNamespaces(new[] { System.Xml.XmlQualifiedName.Empty });
             foreach (var item in items)
             {
-                var element = new XDocument();
-                using (var writer = element.CreateWriter())
-                    serializer.Serialize(writer, item, none);
-                yield return element.Root;
+                var text = new StringWriter();
+                serializer.Serialize(text, item, none);
+                yield return XElement.Parse(text.ToString());
             }
         }
 
