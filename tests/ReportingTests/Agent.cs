@@ -21,6 +21,7 @@ namespace ReportingTests
         public const uint Signature = 844627982, Version = 3;
         readonly TcpClient client = new TcpClient();
         readonly Thread server;
+        public int Reloads;
 
         public Agent()
         {
@@ -28,6 +29,7 @@ namespace ReportingTests
             listener.Start();
             client.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
             var connection = new ClientConnection(listener.AcceptTcpClient());
+            connection.Callback += () => Reloads++;
             listener.Stop();
             server = new Thread(connection.ThreadProcess);
             server.Start();

@@ -225,5 +225,85 @@ namespace ReportingTests
             var pa = db.PublishingAgentConnections.Single(c => c.PublishingAgent_fk == Agent7);
             Assert.True(pa.Ended > pa.Started);
         }
+
+        [Fact]
+        public void AUserIsCompletedFromTheDirectory()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(9, Item("UserInfo", new
+                {
+                    SID = Encoding.ASCII.GetBytes("S-1-5-21-0-0-0-0"), ConcatGroupSID = "S-1-5-21-0-0-1-0;", ConcatGroupNames = "root;", Timestamp = Started
+                }));
+                agent.Sync();
+                var user = new EnvironmentRepository().myEntity.Users.Single();
+                Assert.Equal("root", user.FirstName);
+                Assert.StartsWith("root@", user.Username);
+            }
+        }
+
+        [Fact]
+        public void LogonDetailsAndUserExperienceAreStoredForTheirSession()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(7, Session());
+                var session = new { SessionID = 5, ServerID = 3, MachineType = 1, SessionStarted = Started, Timestamp = Started.AddMinutes(1) };
+                agent.Send(25, Item("LogonDetails", new { session.SessionID, session.ServerID, session.MachineType, session.SessionStarted, session.Timestamp, ConnDuration = 4, AuthDuration = 5, UserProfile = "local" }));
+                agent.Send(24, Item("UserExperience", new { session.SessionID, session.ServerID, session.MachineType, session.SessionStarted, session.Timestamp, UXEvaluator = 1, ConnectionQuality = 2, Latency = 30, TransportProtocol = 1, BandwidthAvail = 100, Reconnects = 1, Reconnects_CIR = 0, DisconnectReason = 0 }));
+                agent.Sync();
+                var db = new ConnectionRepository().myEntity;
+                Assert.Equal(9, db.LogonDetails.Single().LogonDur);
+                Assert.Equal(1, db.UserExperiences.Single().Reconnects);
+                Assert.Equal(30, db.SDLatencies.Single().Latency);
+            }
+        }
+
+        [Fact]
+        public void GuestsHostPoolsPoolActionsAndDiskOptimizationsAreStored()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(11, Item("GuestInfo", new { HardwareID = "guest-hw", ServerID = 2, GuestName = "guest1", Timestamp = Started }));
+                agent.Send(26, Item("HPoolsList", new { SiteID = 1, HPoolHash = "h1", HPools = Item("HPoolInfo", new { HPoolID = 8, HPoolName = "pool", HPoolType = 1, HPoolMaxSess = 5 }) }));
+                agent.Send(27, Item("HPActionInfo", new { HPoolID = 8, HPoolName = "pool", HPoolType = 1, GuestID = "guest-hw", Action = 1, Timestamp = Started }));
+                agent.Send(29, Item("DiskOptInfo", new { ProviderID = 1, GuestID = "guest-hw", DiskOrigType = 1, DiskType = 2, DiskID = "disk1", IsCostOpt = true, Timestamp = Started }));
+                agent.Sync();
+                var db = new EnvironmentRepository().myEntity;
+                Assert.Equal("guest1", db.Machines.Single(m => m.UniqueMachine_ID == "guest-hw").Name);
+                Assert.Single(db.Guests);
+                Assert.Equal("pool", db.HostPools.Single().HPool_Name);
+                Assert.Single(db.HostPoolActions);
+                Assert.Equal("disk1", db.DiskOptimizations.Single().DiskID);
+            }
+        }
+
+        [Fact]
+        public void TheSharedKeyIsCheckedSettingsReloadAndCostSettingsReachTheRegistry()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(30, "<RootXML><SharedKey>k1</SharedKey></RootXML>");
+                Assert.Equal("0", agent.Receive().Item2.Element("Error").Value);
+                agent.Send(30, "<RootXML><SharedKey>k2</SharedKey></RootXML>");
+                var reply = agent.Receive();
+                Assert.Equal(31, reply.Item1);
+                Assert.Equal("4", reply.Item2.Element("Error").Value);
+                Assert.Equal("k1", new EnvironmentRepository().myEntity.Farms.Single().SecretKey);
+
+                agent.Send(17, "<RootXML/>");
+                agent.Send(28, "<RootXML><CostOptAISettings><UseAIPredictions>1</UseAIPredictions><TrainDatasetSizeTime>1209600</TrainDatasetSizeTime>"
+                    + "</CostOptAISettings><CostOptAISettingsHash>h7</CostOptAISettingsHash></RootXML>");
+                agent.Sync();
+                Assert.Equal(1, agent.Reloads);
+                var key = RegistryHelper.OpenSubKey32("Software\\Elratix\\Setup\\RASREPORTING\\AIEngine", false);
+                Assert.Equal(new object[] { 2, 0, "h7" }, new[] { key.GetValue("TrainDatasetSize"), key.GetValue("EnableBypassAI"), key.GetValue("CostOptAISettingsHash") });
+                Assert.Equal("h7", Init(agent).Item2.Element("CostOptAISettingsHash").Value);
+            }
+        }
     }
 }
