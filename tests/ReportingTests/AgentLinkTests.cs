@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using ReportingCommon.Logic;
+using ReportingCommon.Model;
 using ReportingCommon.Repositories;
 using Xunit;
 
@@ -32,11 +33,11 @@ namespace ReportingTests
             }));
         }
 
-        static Tuple<ushort, XElement> Init(Agent agent, int farm = 1)
+        static Tuple<ushort, XElement> Init(Agent agent, int farm = 1, int publishingAgent = 7)
         {
             agent.Send(3, Item("TUXEnvironment", new
             {
-                FarmID = farm, SiteID = 1, TuxPAID = 7, FarmName = "Farm", FarmMode = 0, SiteName = "Site", PubAgName = "pa",
+                FarmID = farm, SiteID = 1, TuxPAID = publishingAgent, FarmName = "Farm", FarmMode = 0, SiteName = "Site", PubAgName = "pa",
                 Language = "en", OperatingSystem = "Windows Server 2022", TimeZone = "UTC", CustomFolder = ""
             }));
             return agent.Receive();
@@ -50,6 +51,14 @@ namespace ReportingTests
                 SessionName = "RDP-Tcp#1", SessionState = 0, Protocol = 1, SID = Encoding.ASCII.GetBytes("S-1-5-21-1"),
                 Timestamp = Started, SessionStarted = Started, Ended = Started, HPoolID = 0, HPoolType = 0
             });
+        }
+
+        /// <summary>
+        /// The state of terminal server 3 as the agent 7 sees it.
+        /// </summary>
+        static XElement AgentState(int state, DateTime timestamp)
+        {
+            return Item("AgentState", new { MachineID = 3, MachineType = 1, State = state, Timestamp = timestamp, PublishingAgent = Agent7 });
         }
 
         [Fact]
@@ -79,7 +88,7 @@ namespace ReportingTests
         }
 
         [Fact]
-        public void InitStoresTheFarmAndAnotherFarmIsRefusedAndDisconnected()
+        public void InitStoresTheFarmAndAnotherFarmOrASecondInitIsRefusedAndDisconnected()
         {
             using (var agent = new Agent())
             {
@@ -100,7 +109,12 @@ namespace ReportingTests
                     Assert.Equal(0, other.Read());
                 }
                 Assert.Single(new EnvironmentRepository().myEntity.Farms);
+
+                Init(agent);
+                Assert.Equal(0, agent.Read());
             }
+            var pa = new EnvironmentRepository().myEntity.PublishingAgentConnections.Single(c => c.PublishingAgent_fk == Agent7);
+            Assert.True(pa.Ended > pa.Started);
         }
 
         [Fact]
@@ -115,7 +129,7 @@ namespace ReportingTests
                     Machines = Item("MachineInfo", new { MachineID = 3, MachineName = "ts1", TimeZone = "UTC", MachineType = 1 })
                 }));
                 agent.Send(10, Item("OSInfo", new { MachineID = 3, MachineType = 1, OperatingSystem = "Windows Server 2019", Language = "de" }));
-                agent.Send(12, Item("AgentState", new { MachineID = 3, MachineType = 1, State = 4, Timestamp = Started, PublishingAgent = Agent7 }));
+                agent.Send(12, AgentState(4, Started));
                 agent.Sync();
             }
             var db = new EnvironmentRepository().myEntity;
@@ -158,7 +172,26 @@ namespace ReportingTests
         }
 
         [Fact]
-        public void HealthCountersAreStoredAndTheQueriesAnswerWithTheNamedMachinesCounter()
+        public void ALostMachinesSessionsAreClosedAndNoLongerListedButALogonKeepsThem()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(7, Session());
+                foreach (int state in new[] { 0, -1 })
+                {
+                    agent.Send(12, AgentState(state, Started.AddHours(1)));
+                    agent.Send(18, Item("Session", new { ServerID = 3, MachineType = 1 }));
+                    Assert.Equal(state == 0 ? 1 : 0, agent.Receive().Item2.Elements("Session").Count());
+                }
+                var db = new ConnectionRepository().myEntity;
+                Assert.Equal(Started.AddHours(1), db.RDSessions.Single().Ended);
+                Assert.Equal(0, db.ProcessorHealths.Single(h => h.Machine_fk == Server3).Health);
+            }
+        }
+
+        [Fact]
+        public void HealthCountersAreStoredAndTheQueriesAnswerWithTheNamedMachinesLastStoredCounter()
         {
             using (var agent = new Agent())
             {
@@ -166,8 +199,18 @@ namespace ReportingTests
                 foreach (var counter in new[] { new { ServerID = 3, CounterType = 0, Counter = 40 }, new { ServerID = 3, CounterType = 1, Counter = 60 },
                     new { ServerID = 4, CounterType = 0, Counter = 10 }, new { ServerID = 4, CounterType = 1, Counter = 20 } })
                     agent.Send(15, Item("MachineHealth", new { counter.ServerID, ServerType = 1, counter.CounterType, counter.Counter, Timestamp = Started }));
+                agent.Sync();
+            }
+            var db = new EnvironmentRepository().myEntity;
+            Assert.Equal(40, db.ProcessorHealths.Single(h => h.Machine_fk == Server3 && h.Timestamp == Started).Health);
+            Assert.Equal(60, db.MemoryHealths.Single(h => h.Machine_fk == Server3 && h.Timestamp == Started).Health);
 
-                foreach (var query in new[] { Tuple.Create(20, 21, "40"), Tuple.Create(22, 23, "60") })
+            // After a reconnect the cache is empty: the replies are the last stored rows, the zeros
+            // written when the agent went.
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                foreach (var query in new[] { Tuple.Create(20, 21, "0"), Tuple.Create(22, 23, "0") })
                 {
                     agent.Send((ushort)query.Item1, Item("MachineHealth", new { ServerID = 3, ServerType = 1 }));
                     var reply = agent.Receive();
@@ -176,9 +219,6 @@ namespace ReportingTests
                     Assert.Equal(new[] { Server3, query.Item3 }, new[] { health.Element("ServerID").Value, health.Element("Counter").Value });
                 }
             }
-            var db = new EnvironmentRepository().myEntity;
-            Assert.Equal(40, db.ProcessorHealths.Single(h => h.Machine_fk == Server3 && h.Timestamp == Started).Health);
-            Assert.Equal(60, db.MemoryHealths.Single(h => h.Machine_fk == Server3 && h.Timestamp == Started).Health);
         }
 
         [Fact]
@@ -217,13 +257,29 @@ namespace ReportingTests
             {
                 Init(agent);
                 agent.Send(7, Session());
+                agent.Send(12, AgentState(0, Started));
                 agent.Sync();
             }
+            Assert.Equal(ReplyCodes.Ok, GlobalConsts.ErrorCode);
             var db = new ConnectionRepository().myEntity;
+            var component = db.ComponentsConnections.Single();
+            Assert.True(component.Ended > component.Started);
             Assert.True(db.RDConnections.Single().Ended > Started);
             Assert.True(db.RDSessions.Single().Ended > Started);
             var pa = db.PublishingAgentConnections.Single(c => c.PublishingAgent_fk == Agent7);
             Assert.True(pa.Ended > pa.Started);
+
+            // Another agent of the farm takes over while this one is connected: when it goes, the
+            // close-all ends this agent's connection with its components.
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(12, AgentState(0, Started));
+                agent.Sync();
+                using (var other = new Agent())
+                    Init(other, publishingAgent: 8);
+            }
+            Assert.All(new ConnectionRepository().myEntity.ComponentsConnections, c => Assert.True(c.Ended > c.Started));
         }
 
         [Fact]
@@ -258,6 +314,9 @@ namespace ReportingTests
                 Assert.Equal(9, db.LogonDetails.Single().LogonDur);
                 Assert.Equal(1, db.UserExperiences.Single().Reconnects);
                 Assert.Equal(30, db.SDLatencies.Single().Latency);
+                int stored = db.RDSessions.Single().Session_ID;
+                Assert.All(db.SDTransProtocols, p => Assert.Equal(stored, p.Session_fk));
+                Assert.All(db.SDConnQualities, q => Assert.Equal(stored, q.Session_fk));
             }
         }
 

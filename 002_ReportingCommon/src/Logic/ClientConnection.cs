@@ -120,7 +120,7 @@ namespace ReportingCommon.Logic
                     GlobalConsts.ErrorCode = ReplyCodes.Ok;
 
                     // Get and verify version of header
-                    if (Protocol.Check2XHeader(Header, m_Settings.REPORTING_SIGNATURE, m_Settings.REPORTING_VERSION))
+                    if (bRes && Protocol.Check2XHeader(Header, m_Settings.REPORTING_SIGNATURE, m_Settings.REPORTING_VERSION))
                     {
                         GlobalConsts.ErrorCode = ReplyCodes.VersionMismatch;
                         Logging.LogEx(LogLevel.Warning, EventIDs.GenericInfo, 0, "Version Mismatch");

@@ -68,7 +68,7 @@ namespace ReportingCommon.Logic
 
         private enum ResourceState
         {
-            Stopped
+            Stopped = GlobalConsts.AGENT_DISABLE_DISCONNECTED
         }
 
         internal void LogInfo(string message)
@@ -826,13 +826,18 @@ namespace ReportingCommon.Logic
                 HPoolID = info.HPoolID,
             };
 
+            if (!connectionLogic.SaveSession(similarSession))
+                return false;
+            
+            // get the session from the db.... and assign it to the current info.. cache it
+            similarSession.dbSessionID = connectionLogic.GetActiveSession(similarSession.SessionID, similarSession.SessionStarted, similarSession.ServerID).dbSessionID;
+            Cache._ThreadShared.Activity.Sessions.Add(similarSession);
+
             ConnectionRepository repo = new ConnectionRepository();
-            // Both initial rows are written against info.SessionID before the session itself is
-            // saved. They stay in place even when the session save then fails.
             SDTransProtocol transProto = new SDTransProtocol
             {
                 SDTransProtocol1 = 0, //Set all initial protocols to TCP
-                Session_fk = info.SessionID,
+                Session_fk = similarSession.dbSessionID,
                 Timestamp = info.SessionStarted,
                 Duration = 0
             };
@@ -840,18 +845,11 @@ namespace ReportingCommon.Logic
             SDConnQuality initialConnQuality = new SDConnQuality
             {
                 SDConnQuality1 = 0, //Set the initial quality to excellent
-                Session_fk = info.SessionID,
+                Session_fk = similarSession.dbSessionID,
                 Timestamp = info.SessionStarted,
                 Duration = 0
             };
             repo.AddSessConnQuality(initialConnQuality);
-            
-            if (!connectionLogic.SaveSession(similarSession))
-                return false;
-            
-            // get the session from the db.... and assign it to the current info.. cache it
-            similarSession.dbSessionID = connectionLogic.GetActiveSession(similarSession.SessionID, similarSession.SessionStarted, similarSession.ServerID).dbSessionID;
-            Cache._ThreadShared.Activity.Sessions.Add(similarSession);
 
             if (!AddConnection(info, similarSession, true))
                 return false;

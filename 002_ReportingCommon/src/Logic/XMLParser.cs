@@ -119,7 +119,7 @@ namespace ReportingCommon.Logic
                 return false;
             bool isValidFarm = true;
             bool accepted = m_Api.SetEnvironment(environment, ref isValidFarm, m_ConnectionCount);
-            bDisconnect = accepted;
+            bDisconnect |= accepted;
             bool sent = SendInitReply();
             bRes = isValidFarm;
             return accepted && sent;
@@ -208,27 +208,26 @@ namespace ReportingCommon.Logic
             Session query = First<Session>(document);
             if (query == null)
                 return false;
-            string serverID = StoredID(query.ServerID, query.MachineType);
-            return Reply(GlobalConsts.REPORTING_CMD_ACTIVESESSIONS_REPLY, Serialize(Cache._ThreadShared.Activity.Sessions.Where(s => s.ServerID == serverID).ToList()));
+            return Reply(GlobalConsts.REPORTING_CMD_ACTIVESESSIONS_REPLY, Serialize(new ConnectionLogic().GetActiveSessions(StoredID(query.ServerID, query.MachineType))));
         }
 
         public bool GetCpuHealth(XDocument document)
         {
-            return HealthReply(document, Cache._ThreadShared.MachineProcesorHealth, GlobalConsts.REPORTING_CMD_ACTIVECPU_REPLY);
+            return HealthReply(document, new ConnectionLogic().GetLastProcessorHealth, GlobalConsts.REPORTING_CMD_ACTIVECPU_REPLY);
         }
 
         public bool GetMemHealth(XDocument document)
         {
-            return HealthReply(document, Cache._ThreadShared.MachineMemoryHealth, GlobalConsts.REPORTING_CMD_ACTIVEMEM_REPLY);
+            return HealthReply(document, new ConnectionLogic().GetLastMemoryHealth, GlobalConsts.REPORTING_CMD_ACTIVEMEM_REPLY);
         }
 
-        bool HealthReply(XDocument document, List<MachineHealth> counters, ushort command)
+        bool HealthReply(XDocument document, Func<string, MachineHealth> lastHealth, ushort command)
         {
             MachineHealth query = First<MachineHealth>(document);
             if (query == null)
                 return false;
-            string serverID = StoredID(query.ServerID, query.ServerType);
-            return Reply(command, Serialize(counters.Where(h => h.ServerID == serverID).ToList()));
+            MachineHealth health = lastHealth(StoredID(query.ServerID, query.ServerType));
+            return Reply(command, Serialize(health == null ? new MachineHealth[0] : new[] { health }));
         }
 
         /// <summary>

@@ -209,7 +209,7 @@ namespace ReportingCommon.Repositories
         {
             try
             {
-                return myEntity.MemoryHealths.LastOrDefault(x => x.Machine_fk == serverId);
+                return myEntity.MemoryHealths.Where(x => x.Machine_fk == serverId).OrderByDescending(y => y.Memory_ID).FirstOrDefault();
             }
             catch (Exception e)
             {
@@ -423,7 +423,7 @@ namespace ReportingCommon.Repositories
         {
             try
             {
-                return myEntity.ProcessorHealths.Where(x => x.Machine_fk == serverId).Last();
+                return myEntity.ProcessorHealths.Where(x => x.Machine_fk == serverId).OrderByDescending(y => y.Processor_ID).FirstOrDefault();
             }
             catch (Exception e)
             {
@@ -1342,6 +1342,7 @@ namespace ReportingCommon.Repositories
                 {
                     try
                     {
+                        paconnect.ComponentsConnections.Load();
                         foreach (ComponentsConnection compConnect in paconnect.ComponentsConnections)
                         {
                             // A detached component is attached so this context tracks the change
@@ -1393,6 +1394,7 @@ namespace ReportingCommon.Repositories
                     {
                         try
                         {
+                            paconnect.ComponentsConnections.Load();
                             foreach (ComponentsConnection compConnect in paconnect.ComponentsConnections)
                             {
                                 // The same attach as in ClosePAConnection, so the change to Ended
