@@ -86,8 +86,9 @@ namespace ReportingHelpers.ReportService2010
             return Properties == null ? all.ToArray() : all.Where(p => Properties.Any(q => q.Name == p.Name)).ToArray();
         });
 
+        /// <summary>As the server does, an item is created only under a parent that exists (else rsItemNotFound).</summary>
         public CatalogItem CreateFolder(string Folder, string Parent, Property[] Properties) =>
-            Call(c => ToItem(c.CreateFolder(Folder, Parent)));
+            Call(c => ToItem(c.CreateFolder(Folder, c.Get(Parent).Path)));
 
         /// <summary>Only reports ("Report") are created here; the definition is the report's .rdl.</summary>
         public CatalogItem CreateCatalogItem(string ItemType, string Name, string Parent, bool Overwrite, byte[] Definition, Property[] Properties, out Warning[] Warnings)
@@ -95,7 +96,7 @@ namespace ReportingHelpers.ReportService2010
             Warnings = null;
             if (ItemType != "Report")
                 return Call<CatalogItem>(c => throw new CatalogException("rsInvalidParameter", 400, $"The item type '{ItemType}' is not supported."));
-            return Call(c => ToItem(c.CreateReport(Name, Parent, Definition, Overwrite)));
+            return Call(c => ToItem(c.CreateReport(Name, c.Get(Parent).Path, Definition, Overwrite)));
         }
 
         public DataSource[] GetItemDataSources(string ItemPath) => Call(c =>

@@ -102,6 +102,7 @@ namespace ReportingCommon.Logic
                     // rasReportsDir should not end with one.
                     string reportLocation = string.Format(@"{0}\{1}", rasReportsDir, rs2.ReportFileName);
 
+                    CheckReportingFolderExists(rs, rs2.ParentFolder);
                     // A failing report does not stop the loop; later reports are still deployed
                     // and only the flag records the failure.
                     bool reportDep = DeployReport(rs, reportLocation, rs2.ParentFolder, rs2.ReportName, dataSourcePath, dataSource);
