@@ -87,7 +87,7 @@ namespace ReportingHelpers.ReportService2010
                     .OrderBy(i => i.Path, StringComparer.OrdinalIgnoreCase).ToArray();
         }
 
-        /// <summary>Creates a folder; missing folders above it are created too.</summary>
+        /// <summary>Creates a folder; missing folders above it are created too (the SOAP proxy checks the parent first).</summary>
         public CatalogEntry CreateFolder(string name, string parent)
         {
             lock (items)

@@ -1,5 +1,6 @@
 // Stand-in for the report server's SOAP proxy ReportingService2010 and its types: the members
-// SSRSSOAPLogic calls, carried out on the in-memory catalog of the server that Url names.
+// SSRSSOAPLogic calls, carried out on the in-memory catalog of the server that Url names. As the
+// server does, it creates a folder or report only under a parent that exists.
 // Server errors come as SoapException whose Detail is
 //   <detail><ErrorCode>rsItemNotFound</ErrorCode><HttpStatus>404</HttpStatus><Message>...</Message></detail>
 using System;
@@ -86,7 +87,6 @@ namespace ReportingHelpers.ReportService2010
             return Properties == null ? all.ToArray() : all.Where(p => Properties.Any(q => q.Name == p.Name)).ToArray();
         });
 
-        /// <summary>As the server does, an item is created only under a parent that exists (else rsItemNotFound).</summary>
         public CatalogItem CreateFolder(string Folder, string Parent, Property[] Properties) =>
             Call(c => ToItem(c.CreateFolder(Folder, c.Get(Parent).Path)));
 
