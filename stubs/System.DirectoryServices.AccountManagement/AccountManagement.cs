@@ -20,17 +20,21 @@ namespace System.DirectoryServices.AccountManagement
 
     public enum IdentityType { Sid }
 
-    public class PrincipalContext
+    public class PrincipalContext : IDisposable
     {
         public PrincipalContext(ContextType contextType) { }
+
+        public void Dispose() { }
 
         // name:x:id:... lines of a passwd or group file, split on ':'.
         internal static IEnumerable<string[]> Entries(string file) =>
             File.ReadAllLines(file).Select(l => l.Split(':')).Where(f => f.Length >= 3 && uint.TryParse(f[2], out _));
     }
 
-    public abstract class Principal
+    public abstract class Principal : IDisposable
     {
+        public void Dispose() { }
+
         public SecurityIdentifier Sid { get; internal set; }
         public string Name { get; internal set; }
         public string Description { get; internal set; }

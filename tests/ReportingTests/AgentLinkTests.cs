@@ -43,12 +43,12 @@ namespace ReportingTests
             return agent.Receive();
         }
 
-        static XElement Session()
+        static XElement Session(int sessionID = 5, int state = 0, bool idle = false, string sid = "S-1-5-21-1")
         {
             return Item("Session", new
             {
-                ClientName = "client1", ServerID = 3, User = "alice", MachineType = 1, SessionID = 5, SessionType = 1,
-                SessionName = "RDP-Tcp#1", SessionState = 0, Protocol = 1, SID = Encoding.ASCII.GetBytes("S-1-5-21-1"),
+                ClientName = "client1", ServerID = 3, User = "alice", MachineType = 1, SessionID = sessionID, SessionType = 1,
+                SessionName = "RDP-Tcp#1", SessionState = state, Idle = idle, Protocol = 1, SID = Encoding.ASCII.GetBytes(sid),
                 Timestamp = Started, SessionStarted = Started, Ended = Started, HPoolID = 0, HPoolType = 0
             });
         }
@@ -172,12 +172,24 @@ namespace ReportingTests
         }
 
         [Fact]
+        public void ADisconnectForASessionThatCannotBeStoredLeavesTheRestOfTheBatch()
+        {
+            using (var agent = new Agent())
+            {
+                Init(agent);
+                agent.Send(7, new XElement("RootXML", Session(state: 1, sid: ""), Session(sessionID: 6)).ToString());
+                agent.Sync();
+                Assert.Equal(6, new ConnectionRepository().myEntity.RDSessions.Single().RDPSession_ID);
+            }
+        }
+
+        [Fact]
         public void ALostMachinesSessionsAreClosedAndNoLongerListedButALogonKeepsThem()
         {
             using (var agent = new Agent())
             {
                 Init(agent);
-                agent.Send(7, Session());
+                agent.Send(7, Session(idle: true));
                 foreach (int state in new[] { 0, -1 })
                 {
                     agent.Send(12, AgentState(state, Started.AddHours(1)));
@@ -186,6 +198,7 @@ namespace ReportingTests
                 }
                 var db = new ConnectionRepository().myEntity;
                 Assert.Equal(Started.AddHours(1), db.RDSessions.Single().Ended);
+                Assert.Equal(Started.AddHours(1), db.IdleConnections.Single().Ended);
                 Assert.Equal(0, db.ProcessorHealths.Single(h => h.Machine_fk == Server3).Health);
             }
         }
@@ -329,13 +342,15 @@ namespace ReportingTests
                 agent.Send(11, Item("GuestInfo", new { HardwareID = "guest-hw", ServerID = 2, GuestName = "guest1", Timestamp = Started }));
                 agent.Send(26, Item("HPoolsList", new { SiteID = 1, HPoolHash = "h1", HPools = Item("HPoolInfo", new { HPoolID = 8, HPoolName = "pool", HPoolType = 1, HPoolMaxSess = 5 }) }));
                 agent.Send(27, Item("HPActionInfo", new { HPoolID = 8, HPoolName = "pool", HPoolType = 1, GuestID = "guest-hw", Action = 1, Timestamp = Started }));
+                // A pool not stored yet is added under its combined id (type 1, pool 9).
+                agent.Send(27, Item("HPActionInfo", new { HPoolID = 9, HPoolName = "new pool", HPoolType = 1, GuestID = "guest-hw", Action = 1, Timestamp = Started }));
                 agent.Send(29, Item("DiskOptInfo", new { ProviderID = 1, GuestID = "guest-hw", DiskOrigType = 1, DiskType = 2, DiskID = "disk1", IsCostOpt = true, Timestamp = Started }));
                 agent.Sync();
                 var db = new EnvironmentRepository().myEntity;
                 Assert.Equal("guest1", db.Machines.Single(m => m.UniqueMachine_ID == "guest-hw").Name);
                 Assert.Single(db.Guests);
-                Assert.Equal("pool", db.HostPools.Single().HPool_Name);
-                Assert.Single(db.HostPoolActions);
+                Assert.Equal("new pool", db.HostPools.Single(p => p.UniqueHPool_ID == "4294967305").HPool_Name);
+                Assert.Equal(new[] { "4294967304", "4294967305" }, db.HostPoolActions.Select(a => a.HostPool_fk).OrderBy(p => p));
                 Assert.Equal("disk1", db.DiskOptimizations.Single().DiskID);
             }
         }

@@ -61,6 +61,14 @@ namespace ReportingTests
         }
 
         [Fact]
+        public void ARetentionDelayTooLongForOneSleepIsHeldToTheLongestSleep()
+        {
+            RegistryHelper.OpenRASReportingKey(true).SetValue("RetentionDelay", 50000, Microsoft.Win32.RegistryValueKind.DWord);
+            var retentionDelay = typeof(StaticLogic).GetMethod("RetentionDelay", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            Assert.Equal(int.MaxValue, retentionDelay.Invoke(null, null));
+        }
+
+        [Fact]
         public void ADeviceIsInsertedWithDefaultsAndUpdatedByItsNextReport()
         {
             var api = new ReportingAPI();

@@ -36,6 +36,8 @@ namespace ReportingCommon.Logic
         /// </summary>
         static long s_ConnectionCount;
 
+        static readonly object s_CacheLock = new object();
+
         public event CallbackEventHandler Callback;
 
         public ClientConnection(TcpClient client)
@@ -70,21 +72,23 @@ namespace ReportingCommon.Logic
             int threadId = Thread.CurrentThread.ManagedThreadId;
             Logging.LogEx(LogLevel.Verbose, EventIDs.GenericInfo, 0, "ClientConnection started. Thread={0}, ConnectionCount={1}", threadId, connectionCount);
 
-            // create threadlocal storage
-            if (Cache._ThreadLocal == null)
+            // create threadlocal storage; connections start on separate threads, so the shared
+            // holders are created under a lock
+            lock (s_CacheLock)
             {
-                // The null checks run on every thread without a lock, so two threads can both
-                // reach this assignment.
-                Cache._ThreadLocal = new ThreadLocal<ThreadLocalData>();
-            }
-            if (Cache._ThreadLocal.Value == null)
-            {
-                Cache._ThreadLocal.Value = new ThreadLocalData();
-            }
+                if (Cache._ThreadLocal == null)
+                {
+                    Cache._ThreadLocal = new ThreadLocal<ThreadLocalData>();
+                }
+                if (Cache._ThreadLocal.Value == null)
+                {
+                    Cache._ThreadLocal.Value = new ThreadLocalData();
+                }
 
-            if (Cache._ThreadShared == null)
-            {
-                Cache._ThreadShared = new ThreadSharedData();
+                if (Cache._ThreadShared == null)
+                {
+                    Cache._ThreadShared = new ThreadSharedData();
+                }
             }
 
             if (XmlParser == null)

@@ -77,12 +77,14 @@ namespace ReportingCommon.Logic
         }
 
         /// <summary>
-        /// Maps the repository's open session into the model. The user name is not filled in.
+        /// Maps the repository's open session into the model, or gives null when none is open. The
+        /// user name is not filled in.
         /// </summary>
         internal Session GetActiveSession(int sessionID, DateTime started, string machineID)
         {
             var myRepo = new ConnectionRepository();
             var item = myRepo.GetActiveSession(sessionID, started, machineID);
+            if (item == null) return null;
             var mySession = new Session()
             {
                 dbSessionID = item.Session_ID,

@@ -193,9 +193,9 @@ namespace ReportingCommon.Logic
 
                 return listTS;
             }
-            catch
+            catch (Exception ex)
             {
-
+                Logging.LogEx(LogLevel.Error, 101, 0, "Logic::GetAllTerminalServers Exception: {0}", ex.Message);
                 return null;
 
             }
@@ -1368,10 +1368,7 @@ namespace ReportingCommon.Logic
 
                 string providerForGuest = repo.GetProviderForGuestID(HPActionInfo.GuestID);
 
-                // hPoolInfo is dereferenced here before the null check below, so when no pool
-                // matches the RAS ID and type and the guest has a provider, this line throws and
-                // the catch returns false.
-                if (providerForGuest != null)
+                if (providerForGuest != null && hPoolInfo != null)
                     hPoolInfo.HPoolProviderID = providerForGuest;
 
                 if (hPoolInfo != null)
@@ -1393,10 +1390,12 @@ namespace ReportingCommon.Logic
                 else
                 {
 
-                    //Add the HP in if it doesnt exist
+                    //Add the HP in if it doesnt exist, under the unique ID that HostPoolInfo gives it
+                    hPoolInfo = new HPoolInfo() { HPoolID = StaticLogic.HighLow(HPActionInfo.HPoolType, HPActionInfo.HPoolID) };
                     //Construct a HP
                     HostPool hPool = new HostPool()
                     {
+                        UniqueHPool_ID = hPoolInfo.HPoolID,
                         HPool_RASID = HPActionInfo.HPoolID,
                         HPool_Name = HPActionInfo.HPoolName,
                         HPool_Type = HPActionInfo.HPoolType,

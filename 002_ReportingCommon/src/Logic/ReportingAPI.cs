@@ -568,10 +568,8 @@ namespace ReportingCommon.Logic
                             {
                                 currentSession = connectionLogic.GetActiveSession(sessionInfo.SessionID,
                                     sessionInfo.SessionStarted, sessionInfo.ServerID);
-                                // GetActiveSession may return null, and that null is still added
-                                // to the cache. Later SingleOrDefault lambdas that read
-                                // x.SessionID would then throw on it.
-                                Cache._ThreadShared.Activity.Sessions.Add(currentSession);
+                                if (currentSession != null)
+                                    Cache._ThreadShared.Activity.Sessions.Add(currentSession);
                             }
                             
                             if (currentSession != null)
@@ -639,7 +637,8 @@ namespace ReportingCommon.Logic
                 if (parentSession == null)
                 {
                     parentSession = connectionLogic.GetActiveSession(info.SessionID, info.SessionStarted, info.ServerID);
-                    Cache._ThreadShared.Activity.Sessions.Add(parentSession);
+                    if (parentSession != null)
+                        Cache._ThreadShared.Activity.Sessions.Add(parentSession);
                 }
 
                 if (parentSession != null)
@@ -717,7 +716,8 @@ namespace ReportingCommon.Logic
             if (parentSession == null)
             {
                 parentSession = connectionLogic.GetActiveSession(info.SessionID, info.SessionStarted, info.ServerID);
-                Cache._ThreadShared.Activity.Sessions.Add(parentSession);
+                if (parentSession != null)
+                    Cache._ThreadShared.Activity.Sessions.Add(parentSession);
             }
 
             if (!connectionLogic.StartDisconnection(info.Timestamp, info.SessionID, info.ServerID))
@@ -726,9 +726,9 @@ namespace ReportingCommon.Logic
             if (!EndIdleState(info))
                 Logging.LogEx(LogLevel.Error, "Failed to End Idle State (idle conn might not exists) :: session id: {0}; session started: {1}", info.SessionID, info.SessionStarted);
 
-            // parentSession comes from GetActiveSession when not cached. If that returns null,
-            // this line throws.
-            return connectionLogic.EndConnection(info.Timestamp, parentSession.SessionID, parentSession.ServerID);
+            // parentSession comes from GetActiveSession when not cached; with none stored there is
+            // no connection to end.
+            return parentSession != null && connectionLogic.EndConnection(info.Timestamp, parentSession.SessionID, parentSession.ServerID);
         }
 
         /// <summary>
@@ -789,7 +789,8 @@ namespace ReportingCommon.Logic
                 if (parentSession == null)
                 {
                     parentSession = connectionLogic.GetActiveSession(info.SessionID, info.SessionStarted, info.ServerID);
-                    Cache._ThreadShared.Activity.Sessions.Add(parentSession);
+                    if (parentSession != null)
+                        Cache._ThreadShared.Activity.Sessions.Add(parentSession);
                 }
 
                 if (parentSession != null)
@@ -997,7 +998,7 @@ namespace ReportingCommon.Logic
             // A domain PrincipalContext needs the service to run on a domain-joined machine or
             // under a domain account. Otherwise this constructor throws, and it is outside the
             // per-user try.
-            PrincipalContext pc = new PrincipalContext(ContextType.Domain);
+            using PrincipalContext pc = new PrincipalContext(ContextType.Domain);
             lock (_locker)
             {
                 LogInfo($"UserInfo: {userInfoList.Count} items");
@@ -1055,7 +1056,7 @@ namespace ReportingCommon.Logic
                             info.GroupNames.Add(GroupNamesList.ElementAt(i));
                         }
 
-                        UserPrincipal usr = UserPrincipal.FindByIdentity(pc, IdentityType.Sid, Encoding.ASCII.GetString(info.SID));
+                        using UserPrincipal usr = UserPrincipal.FindByIdentity(pc, IdentityType.Sid, Encoding.ASCII.GetString(info.SID));
                         if (usr == null)
                         {
                             // Empty strings become null so the database stores no value instead of
@@ -1187,9 +1188,7 @@ namespace ReportingCommon.Logic
                         if (!connectionLogic.EndDisconnection(session.dbSessionID, agentState.Timestamp))
                             Logging.LogEx(LogLevel.Debug, "EndDisconnection Failed:: database Session Id {0} ; Timestamp {1}; Possible Reason:: Disconnection Start does not exist", session.dbSessionID, agentState.Timestamp);
 
-                        // This passes dbSessionID where CloseSession passes the agent's session ID
-                        // for the same call.
-                        if (!connectionLogic.EndIdleConnection(session.dbSessionID, agentState.Timestamp, agentState.MachineID))
+                        if (!connectionLogic.EndIdleConnection(session.SessionID, agentState.Timestamp, agentState.MachineID))
                             Logging.LogEx(LogLevel.Debug, "EndIdleConnection Failed:: database Session Id {0} ; End {1}; Possible Reason:: Idle Start does not exist", session.dbSessionID, agentState.Timestamp);
 
                         if (!connectionLogic.EndConnection(agentState.Timestamp, session.SessionID, agentState.MachineID))
@@ -1527,7 +1526,7 @@ namespace ReportingCommon.Logic
         /// </summary>
         public bool CostOptimizationSettingsToRegistry(CostOptimizationSettings aiSettings)
         {
-            RegistryKey wizardKey = RegistryHelper.CreateSubKey32("Software\\Elratix\\Setup\\RASREPORTING\\AIEngine");
+            using RegistryKey wizardKey = RegistryHelper.CreateSubKey32("Software\\Elratix\\Setup\\RASREPORTING\\AIEngine");
             
             // XDocument.Parse throws on malformed XML. That exception is not caught here, so it
             // leaves the method before any value is written.
@@ -1590,7 +1589,7 @@ namespace ReportingCommon.Logic
         {
             try
             {
-                RegistryKey key = RegistryHelper.OpenSubKey32("Software\\Elratix\\Setup\\RASREPORTING\\AIEngine", false);
+                using RegistryKey key = RegistryHelper.OpenSubKey32("Software\\Elratix\\Setup\\RASREPORTING\\AIEngine", false);
                 return key?.GetValue("CostOptAISettingsHash")?.ToString();
             }
             catch

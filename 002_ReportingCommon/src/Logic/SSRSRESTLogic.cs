@@ -361,7 +361,7 @@ namespace ReportingCommon.Logic
                 Logging.LogEx(LogLevel.INFO, true, 101, 0, "Custom Folder: {0} was created", catalogItem.Name);
 
                 // Get ViewingUser from the registry
-                RegistryKey rasReportingKey = RegistryHelper.OpenRASReportingKey(false);
+                using RegistryKey rasReportingKey = RegistryHelper.OpenRASReportingKey(false);
                 // This throws if either registry value is missing, and the outer catch then
                 // returns null even though the folder was already created.
                 String ViewingUser = rasReportingKey.GetValue("ViewingUser").ToString();

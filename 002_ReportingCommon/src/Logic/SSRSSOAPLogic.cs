@@ -466,7 +466,7 @@ namespace ReportingCommon.Logic
                 Logging.LogEx(LogLevel.INF, true, 101, 0, "Custom Folder: {0} was created", customFolderReport.Name);
 
                 // Get Report from File Path
-                RegistryKey RASReportingKey = RegistryHelper.OpenRASReportingKey(false);
+                using RegistryKey RASReportingKey = RegistryHelper.OpenRASReportingKey(false);
                 // Both registry values must be present; a missing value throws and makes this
                 // method return null after the folder may already exist.
                 string user = RASReportingKey.GetValue("ViewingUser").ToString();

@@ -97,7 +97,7 @@ namespace ReportingCommon.Logic
         {
             try
             {
-                RegistryKey RASReportingKey = RegistryHelper.OpenRASReportingKey(true);
+                using RegistryKey RASReportingKey = RegistryHelper.OpenRASReportingKey(true);
                 if (RASReportingKey != null)
                 {
                     if (RASReportingKey.GetValue("RetentionDelay") == null)
@@ -108,9 +108,8 @@ namespace ReportingCommon.Logic
                     int iRetentionDelay = (int)RASReportingKey.GetValue("RetentionDelay");
                     if (iRetentionDelay != 0)
                     {
-                        // Very large minute values overflow int here; the result then no longer
-                        // matches the configured minutes.
-                        int iDelay = iRetentionDelay * 1000 * 60;
+                        // Very large minute values are held to the longest wait Thread.Sleep takes.
+                        int iDelay = (int)Math.Min(iRetentionDelay * 1000L * 60, int.MaxValue);
                         Logging.LogEx(LogLevel.INF, 101, 0, "Retention delay was set to {0} minutes", iRetentionDelay);
                         return iDelay;
                     }

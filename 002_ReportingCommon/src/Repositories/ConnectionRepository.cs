@@ -227,7 +227,7 @@ namespace ReportingCommon.Repositories
         {
             try
             {
-                return myEntity.DiskReadHealths.LastOrDefault(x => x.Machine_fk == serverId);
+                return myEntity.DiskReadHealths.Where(x => x.Machine_fk == serverId).OrderByDescending(y => y.DiskRead_ID).FirstOrDefault();
             }
             catch (Exception e)
             {
@@ -245,7 +245,7 @@ namespace ReportingCommon.Repositories
         {
             try
             {
-                return myEntity.DiskWriteHealths.LastOrDefault(x => x.Machine_fk == serverId);
+                return myEntity.DiskWriteHealths.Where(x => x.Machine_fk == serverId).OrderByDescending(y => y.DiskWrite_ID).FirstOrDefault();
             }
             catch (Exception e)
             {

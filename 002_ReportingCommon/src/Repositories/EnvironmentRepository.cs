@@ -1280,8 +1280,12 @@ namespace ReportingCommon.Repositories
         {
             try
             {
+                // An attached copy is marked modified: its values were taken as the originals.
                 if (connectedComponent.EntityState == System.Data.Entity.EntityState.Detached)
+                {
                     myEntity.ComponentsConnections.Attach(connectedComponent);
+                    myEntity.ObjectStateManager.ChangeObjectState(connectedComponent, System.Data.Entity.EntityState.Modified);
+                }
 
                 myEntity.ComponentsConnections.ApplyCurrentValues(connectedComponent);
                 myEntity.SaveChanges();
@@ -1764,9 +1768,12 @@ namespace ReportingCommon.Repositories
             try
             {
                 // A detached machine is attached first so ApplyCurrentValues finds a tracked entry
-                // with the same key.
+                // with the same key, and marked modified: its values were taken as the originals.
                 if (machine.EntityState == System.Data.Entity.EntityState.Detached)
+                {
                     myEntity.Machines.Attach(machine);
+                    myEntity.ObjectStateManager.ChangeObjectState(machine, System.Data.Entity.EntityState.Modified);
+                }
                 
                 myEntity.Machines.ApplyCurrentValues(machine);
                 myEntity.SaveChanges();
