@@ -214,13 +214,13 @@ namespace ReportingCommon.Logic
         {
             foreach (var item in items)
             {
-                String itemdesc = item.Type.ToString();
+                String itemType = item.Type.ToString();
 
-                if (itemdesc == "Folder")
+                if (itemType == "Folder")
                 {
                     doc = AddSectionToXML(item, rs, doc, rootNode, lang, customFolder);
                 }
-                else if (itemdesc == "Report")
+                else if (itemType == "Report")
                 {
                     XmlNode reportNode = doc.CreateElement("Report");
                     rootNode.AppendChild(reportNode);
@@ -388,7 +388,7 @@ namespace ReportingCommon.Logic
 
                 try        // Deploy report and set datasource
                 {
-                    CatalogItem catalogitem = rs.CreateReport(reportName, catalogItem.Path, definition);
+                    CatalogItem reportItem = rs.CreateReport(reportName, catalogItem.Path, definition);
 
                     DataSource ds = new DataSource
                     {
@@ -396,7 +396,7 @@ namespace ReportingCommon.Logic
                         Path = dataSourcePath,
                         IsReference = true
                     };
-                    rs.SetItemDataSources(catalogitem.Id, ds);
+                    rs.SetItemDataSources(reportItem.Id, ds);
                 }
                 catch (ReportingServicesRest.Client.ApiException e)
                 {

@@ -93,19 +93,19 @@ namespace ReportingCommon.Logic
             Logging.LogEx(LogLevel.INF, true, 101, 0, "DeploySSRSReports");
             try
             {
-                string dataSource = "dsReporting";
-                string dataSourcePath = "/RASReportingDS/" + dataSource;
+                string dsName = "dsReporting";
+                string dataSourcePath = "/RASReportingDS/" + dsName;
 
-                foreach (ReportStructure rs2 in Constants.REPORTS_STRUCTURE)
+                foreach (ReportStructure reportStruct in Constants.REPORTS_STRUCTURE)
                 {
                     // Report file names are joined to the directory with a backslash, so
                     // rasReportsDir should not end with one.
-                    string reportLocation = string.Format(@"{0}\{1}", rasReportsDir, rs2.ReportFileName);
+                    string reportLocation = string.Format(@"{0}\{1}", rasReportsDir, reportStruct.ReportFileName);
 
-                    CheckReportingFolderExists(rs, rs2.ParentFolder);
+                    CheckReportingFolderExists(rs, reportStruct.ParentFolder);
                     // A failing report does not stop the loop; later reports are still deployed
                     // and only the flag records the failure.
-                    bool reportDep = DeployReport(rs, reportLocation, rs2.ParentFolder, rs2.ReportName, dataSourcePath, dataSource);
+                    bool reportDep = DeployReport(rs, reportLocation, reportStruct.ParentFolder, reportStruct.ReportName, dataSourcePath, dsName);
                     if (!reportDep)
                     {
                         allReportsDeployed = false;
@@ -287,12 +287,12 @@ namespace ReportingCommon.Logic
             if (reportListQuery.CustomFolder != "")
             {
                 Logging.LogEx(LogLevel.INF, 101, 0, "report list query set custom folder: {0}", reportListQuery.CustomFolder);
-                CatalogItem customFolderPath = SetCustomFolder(reportListQuery.CustomFolder);
+                CatalogItem customFolderItem = SetCustomFolder(reportListQuery.CustomFolder);
                 // SetCustomFolder returns null on any failure, in which case the reply is returned
                 // without the custom section.
-                if (customFolderPath != null)
+                if (customFolderItem != null)
                 {
-                    doc = AddSectionToXML(customFolderPath, rs, doc, rootNode, reportListQuery.Language, true);
+                    doc = AddSectionToXML(customFolderItem, rs, doc, rootNode, reportListQuery.Language, true);
                 }
             }
             return doc;
@@ -374,11 +374,11 @@ namespace ReportingCommon.Logic
             XmlNode sectionNode = doc.CreateElement("Section");
             rootNode.AppendChild(sectionNode);
 
-            XmlNode reportID = doc.CreateElement("SectionID");
-            reportID.InnerText = item.ID;
-            sectionNode.AppendChild(reportID);
+            XmlNode sectionID = doc.CreateElement("SectionID");
+            sectionID.InnerText = item.ID;
+            sectionNode.AppendChild(sectionID);
 
-            XmlNode reportName = doc.CreateElement("SectionName");
+            XmlNode sectionName = doc.CreateElement("SectionName");
             var itemName = item.Name;
             // translate name
             if (lang != "en" && !customFolder)
@@ -394,13 +394,13 @@ namespace ReportingCommon.Logic
                     itemName = prefixName + translatedName;
                 }
             }
-            reportName.InnerText = itemName;
+            sectionName.InnerText = itemName;
 
-            sectionNode.AppendChild(reportName);
+            sectionNode.AppendChild(sectionName);
 
-            XmlNode reportDesc = doc.CreateElement("SectionDesc");
-            reportDesc.InnerText = item.Description;
-            sectionNode.AppendChild(reportDesc);
+            XmlNode sectionDesc = doc.CreateElement("SectionDesc");
+            sectionDesc.InnerText = item.Description;
+            sectionNode.AppendChild(sectionDesc);
 
             doc = GenerateReportsXML(rs.ListChildren(item.Path, false), rs, doc, sectionNode, lang, customFolder);
 
@@ -451,8 +451,8 @@ namespace ReportingCommon.Logic
             // The code must check to see if the folder exists anyway in SetCustomFolder.
             try
             {
-                string dataSource = "dsReporting";
-                string dataSourcePath = "/RASReportingDS/" + dataSource;
+                string dsName = "dsReporting";
+                string dataSourcePath = "/RASReportingDS/" + dsName;
 
                 EnumRSCatalogType enumCatType = EnumRSCatalogType.Report;
                 string type = enumCatType.ToString();
@@ -462,18 +462,18 @@ namespace ReportingCommon.Logic
 
                 // CreateFolder fails if the folder already exists, so callers check existence
                 // first.
-                CatalogItem customFolderReport = rs.CreateFolder(customFolder, "/", null);
-                Logging.LogEx(LogLevel.INF, true, 101, 0, "Custom Folder: {0} was created", customFolderReport.Name);
+                CatalogItem customFolderItem = rs.CreateFolder(customFolder, "/", null);
+                Logging.LogEx(LogLevel.INF, true, 101, 0, "Custom Folder: {0} was created", customFolderItem.Name);
 
                 // Get Report from File Path
                 using RegistryKey RASReportingKey = RegistryHelper.OpenRASReportingKey(false);
                 // Both registry values must be present; a missing value throws and makes this
                 // method return null after the folder may already exist.
                 string user = RASReportingKey.GetValue("ViewingUser").ToString();
-                string parentPath = RASReportingKey.GetValue("ProductDir").ToString();
+                string productDir = RASReportingKey.GetValue("ProductDir").ToString();
                 RASReportingKey.Close();
 
-                string reportPath = System.IO.Path.Combine(parentPath, "RAS Reports") + "\\Machines by Type.rdl";
+                string reportPath = System.IO.Path.Combine(productDir, "RAS Reports") + "\\Machines by Type.rdl";
 
                 Logging.LogEx(LogLevel.INF, true, 101, 0, "Report Path - {0}", reportPath);
                 string reportName = "Machines by Type";
@@ -508,15 +508,15 @@ namespace ReportingCommon.Logic
                 {
                     DataSourceReference dataSourceReference = new DataSourceReference();
                     dataSourceReference.Reference = dataSourcePath;
-                    DataSource dataSource2 = new DataSource();
-                    dataSource2.Item = dataSourceReference;
-                    dataSource2.Name = dataSource;
+                    DataSource dataSource = new DataSource();
+                    dataSource.Item = dataSourceReference;
+                    dataSource.Name = dsName;
 
                     //Set the DataSource for the report using the DataSource object created earlier.
                     DataSource[] dataSources = rs.GetItemDataSources("/" + customFolder + "/" + reportName);
                     foreach (DataSource ds in dataSources)
                     {
-                        rs.SetItemDataSources("/" + customFolder + "/" + reportName, new DataSource[] { dataSource2 });
+                        rs.SetItemDataSources("/" + customFolder + "/" + reportName, new DataSource[] { dataSource });
                     }
                 }
                 catch (Exception e)
@@ -577,7 +577,7 @@ namespace ReportingCommon.Logic
                 {
                     Logging.LogEx(LogLevel.ERR, 101, 0, "Setting 'Browser' Permission for View User - EXCEPTION - " + exc.Message, true);
                 }
-                return customFolderReport;
+                return customFolderItem;
             }
             catch (Exception exc)
             {
