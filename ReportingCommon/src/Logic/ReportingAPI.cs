@@ -100,11 +100,11 @@ namespace ReportingCommon.Logic
             Settings.Default.DATABASENAME = settings.DatabaseName ?? "2XReporting";
             Settings.Default.SQLIPADDRESS = settings.SQLIpAddress ?? "localhost";
 
-            RegistryKey path = RegistryHelper.OpenRASReportingKey(false);
+            RegistryKey rasReportingKey = RegistryHelper.OpenRASReportingKey(false);
             // This expects the reporting key and its RSVersion value to exist. A missing key or
             // value makes this line throw, not return false.
-            SSRSLogic.RSVersion = path.GetValue("RSVersion").ToString();
-            path.Close();
+            SSRSLogic.RSVersion = rasReportingKey.GetValue("RSVersion").ToString();
+            rasReportingKey.Close();
 
             // The ThreadLocal holder is shared by all threads, but each thread gets its own Value.
             // This creates the Value only for the thread that calls InitParams. Other threads get
@@ -1451,17 +1451,17 @@ namespace ReportingCommon.Logic
             return true;
         }
 
-        public bool HPActionInfo(List<HPActionInfo> HPActionInfo)
+        public bool HPActionInfo(List<HPActionInfo> hpActionInfoList)
         {
             lock (_locker)
             {
-                if (HPActionInfo == null)
+                if (hpActionInfoList == null)
                     return false;
 
                 EnvironmentLogic environmentLogic = new EnvironmentLogic();
-                LogInfo($"HPActionInfo: {HPActionInfo.Count} items");
+                LogInfo($"HPActionInfo: {hpActionInfoList.Count} items");
 
-                foreach (var hPActionInfo in HPActionInfo)
+                foreach (var hPActionInfo in hpActionInfoList)
                 {
                     if (!environmentLogic.SaveHPAction(hPActionInfo))
                         Logging.LogEx(LogLevel.Error, "Failed to save HP Action Info {0}; {1}", hPActionInfo.HPoolName, hPActionInfo.HPoolID);
@@ -1526,12 +1526,12 @@ namespace ReportingCommon.Logic
         /// </summary>
         public bool CostOptimizationSettingsToRegistry(CostOptimizationSettings aiSettings)
         {
-            using RegistryKey wizardKey = RegistryHelper.CreateSubKey32("Software\\Elratix\\Setup\\RASREPORTING\\AIEngine");
+            using RegistryKey aiEngineKey = RegistryHelper.CreateSubKey32("Software\\Elratix\\Setup\\RASREPORTING\\AIEngine");
             
             // XDocument.Parse throws on malformed XML. That exception is not caught here, so it
             // leaves the method before any value is written.
             XElement xml = XDocument.Parse(aiSettings.Xml).Element("RootXML");
-            if (wizardKey == null || xml == null)
+            if (aiEngineKey == null || xml == null)
                 return false;
 
             // Encoding XML to registry very inconvenient, using typed values and Enums to parse them back.
@@ -1564,7 +1564,7 @@ namespace ReportingCommon.Logic
                         writeName = "EnableBypassAI";
                     }
 
-                    wizardKey.SetValue(writeName, value);
+                    aiEngineKey.SetValue(writeName, value);
                 }
                 catch (ArgumentNullException)
                 {
@@ -1576,7 +1576,7 @@ namespace ReportingCommon.Logic
             // The hash is written only after every setting has been tried.
             // GetCostOptimizationSettingsHash then reports a hash whose values have already been
             // written. The hash is still written when some elements were missing.
-            wizardKey.SetValue("CostOptAISettingsHash", aiSettings.Hash);
+            aiEngineKey.SetValue("CostOptAISettingsHash", aiSettings.Hash);
 
             return true;
         }
