@@ -1658,9 +1658,8 @@ namespace ReportingCommon.Logic
                     }
 
                     ConnectionLogic connectionLogic = new ConnectionLogic();
-                    string paID = tuxEnvironment.PAUniqueMachineID;
 
-                    if (!connectionLogic.ClosePAConnection(DateTime.Now, paID))
+                    if (!connectionLogic.ClosePAConnection(DateTime.Now, tuxEnvironment.PAUniqueMachineID))
                     {
                         Logging.LogEx(LogLevel.Error, "ClosePAConnection:: Failed");
                         return false;

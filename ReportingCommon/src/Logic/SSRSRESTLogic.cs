@@ -65,9 +65,7 @@ namespace ReportingCommon.Logic
         {
             Logging.LogEx(LogLevel.INFO, 101, 0, "Deploying reports");
 
-            string url = "http://localhost:" + Settings.Default.SSRS_PORT.ToString() + "/" + Settings.Default.SSRS_REPORTS + "/api/v2.0";
-
-            SSRSRestClient rs = new SSRSRestClient(url);
+            SSRSRestClient rs = new SSRSRestClient("http://localhost:" + Settings.Default.SSRS_PORT.ToString() + "/" + Settings.Default.SSRS_REPORTS + "/api/v2.0");
 
             Logging.LogEx(LogLevel.INFO, true, 101, 0, "DeploySSRSReports");
 
@@ -430,16 +428,15 @@ namespace ReportingCommon.Logic
 
                     if (policies != null)
                     {
-                        ItemPolicy policy = policies;
                         // Turning off inheritance means only the policies set here apply to the
                         // custom folder.
-                        policy.InheritParentPolicy = false;
-                        policy.Policies.Add(new Policy
+                        policies.InheritParentPolicy = false;
+                        policies.Policies.Add(new Policy
                         {
                             GroupUserName = ViewingUser,
                             Roles = RBS_roles.Where(r => roles.Any(rn => string.Compare(rn, r.Name, StringComparison.OrdinalIgnoreCase) == 0)).ToList()
                         });
-                        rs.SetPolicies(catalogItem.Path, policy);
+                        rs.SetPolicies(catalogItem.Path, policies);
                     }
                     else
                     {

@@ -31,15 +31,13 @@ namespace ReportingCommon.Logic
             // Calls run as the identity of the current process, so that account needs rights on
             // the report server.
             ICredentials credentials = CredentialCache.DefaultCredentials;
-            bool preAuthenticate = false;
 
-            var rs = new ReportingService2010()
+            return new ReportingService2010()
             {
                 Url = webServiceURL,
                 Credentials = credentials,
-                PreAuthenticate = preAuthenticate
+                PreAuthenticate = false
             };
-            return rs;
         }
         #endregion //Static Functions
         #endregion //Web Service Connection
@@ -105,8 +103,7 @@ namespace ReportingCommon.Logic
                     CheckReportingFolderExists(rs, reportStruct.ParentFolder);
                     // A failing report does not stop the loop; later reports are still deployed
                     // and only the flag records the failure.
-                    bool reportDep = DeployReport(rs, reportLocation, reportStruct.ParentFolder, reportStruct.ReportName, dataSourcePath, dsName);
-                    if (!reportDep)
+                    if (!DeployReport(rs, reportLocation, reportStruct.ParentFolder, reportStruct.ReportName, dataSourcePath, dsName))
                     {
                         allReportsDeployed = false;
                     }
@@ -454,8 +451,7 @@ namespace ReportingCommon.Logic
                 string dsName = "dsReporting";
                 string dataSourcePath = "/RASReportingDS/" + dsName;
 
-                EnumRSCatalogType enumCatType = EnumRSCatalogType.Report;
-                string type = enumCatType.ToString();
+                string type = EnumRSCatalogType.Report.ToString();
 
                 byte[] reportDefinition = null;
                 Warning[] warnings = null;

@@ -62,8 +62,7 @@ namespace ReportingCommon.Logic
                     {
                         if (!cr.SaveGroups(binSID, group.Name, group.Description))
                         {
-                            string groupname = group.Name + "; ";
-                            errorGroups += groupname;
+                            errorGroups += group.Name + "; ";
                         }
                     }
                 }
