@@ -142,7 +142,7 @@ namespace ReportingCommon.Logic
             }
             catch (ReportingServicesRest.Client.ApiException e)
             {
-                Logging.LogEx(LogLevel.ERROR, true, 101, 0, "DeployReport - EXCEPTION :: {0}", e.Message.ToString());
+                Logging.LogEx(LogLevel.ERROR, true, 101, 0, "DeployReport - EXCEPTION :: {0}", e.Message);
                 return false;
             }
 
@@ -398,7 +398,7 @@ namespace ReportingCommon.Logic
                 }
                 catch (ReportingServicesRest.Client.ApiException e)
                 {
-                    Logging.LogEx(LogLevel.ERROR, true, 101, 0, "DeployReport - EXCEPTION :: {0}", e.Message.ToString());
+                    Logging.LogEx(LogLevel.ERROR, true, 101, 0, "DeployReport - EXCEPTION :: {0}", e.Message);
                 }
 
                 // This success message is logged even when the creation above failed.

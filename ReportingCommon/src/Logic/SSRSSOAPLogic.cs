@@ -163,7 +163,7 @@ namespace ReportingCommon.Logic
             {
                 // Only SoapException is caught here; other exceptions from the upload or binding
                 // propagate to DeploySSRSReports.
-                Logging.LogEx(LogLevel.ERR, true, 101, 0, "DeployReport - EXCEPTION :: {0}", e.Detail.InnerXml.ToString());
+                Logging.LogEx(LogLevel.ERR, true, 101, 0, "DeployReport - EXCEPTION :: {0}", e.Detail.InnerXml);
                 return false;
             }
         }
