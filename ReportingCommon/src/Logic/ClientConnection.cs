@@ -167,9 +167,9 @@ namespace ReportingCommon.Logic
                         }
                         continue;
                     }
-                    // Command 15 and SharedSecret log only their number, so their XML body stays
+                    // ServerHealth and SharedSecret log only their number, so their XML body stays
                     // out of the trace log.
-                    if (uiCommand != 15 && uiCommand != (ushort)GlobalConsts.eCmd.SharedSecret)
+                    if (uiCommand != (ushort)GlobalConsts.eCmd.ServerHealth && uiCommand != (ushort)GlobalConsts.eCmd.SharedSecret)
                         Logging.Trace(
                             "Command: {0}{1}{2}",
                             uiCommand, Environment.NewLine,
