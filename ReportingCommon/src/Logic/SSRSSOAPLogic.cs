@@ -541,12 +541,12 @@ namespace ReportingCommon.Logic
                         "瀏覽器",
                     };
 
-                    Policy[] browserPolicy = rs.GetPolicies("/" + customFolder, out bHasPolicies);
+                    Policy[] existingPolicies = rs.GetPolicies("/" + customFolder, out bHasPolicies);
                     Role[] rsRoles = rs.ListRoles("Catalog", null);
 
                     // With no existing policies a new list holding only the viewing user is set;
                     // otherwise the user is appended to the inherited ones.
-                    if (browserPolicy is null)
+                    if (existingPolicies is null)
                     {
                         var list = new List<Policy>();
 
@@ -560,7 +560,7 @@ namespace ReportingCommon.Logic
                     }
                     else
                     {
-                        var list = browserPolicy.ToList();
+                        var list = existingPolicies.ToList();
                         list.Add(new Policy
                         {
                             GroupUserName = user,
