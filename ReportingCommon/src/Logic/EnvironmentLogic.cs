@@ -973,7 +973,7 @@ namespace ReportingCommon.Logic
             switch (machineHealth.CounterType)
             {
                 //Processor
-                case 0:
+                case GlobalConsts.REPORTING_COUNTER_CPU:
 
                     ProcessorHealth processorHealth = new ProcessorHealth
                     {
@@ -985,7 +985,7 @@ namespace ReportingCommon.Logic
                     return repo.AddCPUCounter(processorHealth);
 
                 //Memory
-                case 1:
+                case GlobalConsts.REPORTING_COUNTER_MEM:
 
                     MemoryHealth memoryHealth = new MemoryHealth
                     {
@@ -997,7 +997,7 @@ namespace ReportingCommon.Logic
                     return repo.AddMemoryCounter(memoryHealth);
 
                 //Tunnelled connections
-                case 2:
+                case GlobalConsts.REPORTING_COUNTER_TUNNELED:
 
                     GatewayTunnelledConnection gatewayTunnelledConnection = new GatewayTunnelledConnection
                     {
@@ -1008,7 +1008,7 @@ namespace ReportingCommon.Logic
 
                     return repo.AddGwTunnelledCounter(gatewayTunnelledConnection);
                 //Disk read
-                case 3:
+                case GlobalConsts.REPORTING_COUNTER_DISK_READ:
                     DiskReadHealth diskReadHealth = new DiskReadHealth
                     {
                         Health = machineHealth.Counter,
@@ -1018,7 +1018,7 @@ namespace ReportingCommon.Logic
                     return repo.AddDiskReadCounter(diskReadHealth);
 
                 //Disk write
-                case 4:
+                case GlobalConsts.REPORTING_COUNTER_DISK_WRITE:
                     DiskWriteHealth diskWriteHealth = new DiskWriteHealth
                     {
                         Health = machineHealth.Counter,
