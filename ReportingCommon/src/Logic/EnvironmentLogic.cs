@@ -493,7 +493,7 @@ namespace ReportingCommon.Logic
             switch (agentState.State)
             {
                 //Logon
-                case 0:
+                case GlobalConsts.AGENT_ENABLED:
                     // If the connection step fails, the state change is not logged at all; the log
                     // row is written only after its handler succeeds.
                     if (!ConnectedToAgent(agentState))
@@ -502,14 +502,14 @@ namespace ReportingCommon.Logic
                     break;
 
                 //Lost connection
-                case -1:
+                case GlobalConsts.AGENT_DISABLE_DISCONNECTED:
                     if (!DisconnectedFromAgent(agentState))
                         return false;
 
                     break;
 
                 //Deleted
-                case -3:
+                case GlobalConsts.AGENT_DISABLE_SERVERDELETED:
                     // Deletion sets DeletedOn to the state timestamp and keeps the row, which the
                     // state log below refers to.
                     if (!DeleteServer(agentState))
