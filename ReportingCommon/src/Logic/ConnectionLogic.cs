@@ -268,7 +268,7 @@ namespace ReportingCommon.Logic
         internal bool SaveAppConnection(ReportingCommon.Model.ApplicationConnection appConnection, int databaseSessionId)
         {
             if (appConnection == null) return false;
-            var myRDConnection = new ReportingHelpers.ApplicationConnection()
+            var myAppConnection = new ReportingHelpers.ApplicationConnection()
             {
                 PID = appConnection.PID,
                 ApplicationName = appConnection.AppName,
@@ -277,7 +277,7 @@ namespace ReportingCommon.Logic
                 Session_fk = databaseSessionId
             };
 
-            return new ConnectionRepository().SaveAppConnection(myRDConnection);
+            return new ConnectionRepository().SaveAppConnection(myAppConnection);
         }
 
         internal bool EndAppConnection(int databaseSessionId, DateTime started, DateTime timestamp)

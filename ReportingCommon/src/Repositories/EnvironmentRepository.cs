@@ -716,9 +716,9 @@ namespace ReportingCommon.Repositories
         {
             try
             {
-                ReportingHelpers.User existingUserName = myEntity.Users.SingleOrDefault(x => x.SID == userSID);
+                ReportingHelpers.User existingUser = myEntity.Users.SingleOrDefault(x => x.SID == userSID);
 
-                if (existingUserName.Username != user)
+                if (existingUser.Username != user)
                     return true;
                 
                 return false;
@@ -1028,7 +1028,7 @@ namespace ReportingCommon.Repositories
                 // ToList() loads every farm into memory before filtering. A farm is picked only
                 // when at least one of name, mode, public key or secret key differs, so an
                 // unchanged farm returns false, the same as a missing one.
-                Farm existingFarmPublicKey = myEntity.Farms.ToList().SingleOrDefault(x => x.TuxFarm_ID == farmID &&
+                Farm existingFarm = myEntity.Farms.ToList().SingleOrDefault(x => x.TuxFarm_ID == farmID &&
                                                                     (x.Name != farmName
                                                                     || x.Mode != farmMode
                                                                     || x.PublicKey != farmPublicKey
@@ -1036,13 +1036,13 @@ namespace ReportingCommon.Repositories
 
                 // False here covers both "no farm with this id" and "nothing to change"; callers
                 // cannot tell them apart.
-                if (existingFarmPublicKey == null)
+                if (existingFarm == null)
                     return false;
 
-                existingFarmPublicKey.Name = farmName;
-                existingFarmPublicKey.Mode = farmMode;
-                existingFarmPublicKey.PublicKey = farmPublicKey;
-                existingFarmPublicKey.SecretKey = secretKey;
+                existingFarm.Name = farmName;
+                existingFarm.Mode = farmMode;
+                existingFarm.PublicKey = farmPublicKey;
+                existingFarm.SecretKey = secretKey;
                 myEntity.SaveChanges();
 
                 return true;
