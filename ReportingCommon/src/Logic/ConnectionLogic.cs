@@ -159,43 +159,37 @@ namespace ReportingCommon.Logic
         internal SDEvaluator GetLastUXEvaluator(int sessionID)
         {
             var myRepo = new ConnectionRepository();
-            var item = myRepo.GetUXEval(sessionID);
-            return item;
+            return myRepo.GetUXEval(sessionID);
         }
 
         internal SDConnQuality GetLastConnQuality(int sessionID)
         {
             var myRepo = new ConnectionRepository();
-            var item = myRepo.GetConnQuality(sessionID);
-            return item;
+            return myRepo.GetConnQuality(sessionID);
         }
 
         internal SDLatency GetLastLatency(int sessionID)
         {
             var myRepo = new ConnectionRepository();
-            var item = myRepo.GetLatency(sessionID);
-            return item;
+            return myRepo.GetLatency(sessionID);
         }
 
         internal SDTransProtocol GetLastTransProtocol(int sessionID)
         {
             var myRepo = new ConnectionRepository();
-            var item = myRepo.GetTransProtocol(sessionID);
-            return item;
+            return myRepo.GetTransProtocol(sessionID);
         }
 
         internal SDBandwidthAvail GetLastBandwidthAvail(int sessionID)
         {
             var myRepo = new ConnectionRepository();
-            var item = myRepo.GetBandwidth(sessionID);
-            return item;
+            return myRepo.GetBandwidth(sessionID);
         }
 
         internal ReportingHelpers.UserExperience GetLastUserExperience(int sessionID)
         {
             var myRepo = new ConnectionRepository();
-            var item = myRepo.GetUserExp(sessionID);
-            return item;
+            return myRepo.GetUserExp(sessionID);
         }
 
         internal bool EndSession(int sessionId, DateTime endTime, DateTime startTime, string machineID)
@@ -528,14 +522,12 @@ namespace ReportingCommon.Logic
                     return null;
                 }
 
-                var myList = new MachineHealth()
+                return new MachineHealth()
                 {
                     Counter = (int)item.Health,
                     ServerID = item.Machine_fk,
                     Timestamp = item.Timestamp
                 };
-
-                return myList;
             }
             catch
             {
@@ -558,14 +550,12 @@ namespace ReportingCommon.Logic
                     return null;
                 }
 
-                var myList = new MachineHealth()
+                return new MachineHealth()
                 {
                     Counter = (int)item.Health,
                     ServerID = item.Machine_fk,
                     Timestamp = item.Timestamp
                 };
-
-                return myList;
             }
             catch
             {
@@ -588,14 +578,12 @@ namespace ReportingCommon.Logic
                     return null;
                 }
 
-                var myList = new MachineHealth()
+                return new MachineHealth()
                 {
                     Counter = (int)item.Health,
                     ServerID = item.Machine_fk,
                     Timestamp = item.Timestamp
                 };
-
-                return myList;
             }
             catch
             {
@@ -618,14 +606,12 @@ namespace ReportingCommon.Logic
                     return null;
                 }
 
-                var myList = new MachineHealth()
+                return new MachineHealth()
                 {
                     Counter = (int)item.Health,
                     ServerID = item.Machine_fk,
                     Timestamp = item.Timestamp
                 };
-
-                return myList;
             }
             catch
             {

@@ -428,9 +428,7 @@ namespace ReportingCommon.Repositories
         {
             try
             {
-                List<byte[]> groupSIDs = myEntity.Members.Where(x => x.User_fk == userSID).Select(x => x.Group_fk).ToList();
-
-                return groupSIDs;
+                return myEntity.Members.Where(x => x.User_fk == userSID).Select(x => x.Group_fk).ToList();
             }
             catch (Exception exc)
             {
@@ -810,9 +808,7 @@ namespace ReportingCommon.Repositories
                 if (myEntity.Guests.Count() < 0)
                     return false;
 
-                bool isExisting = myEntity.Guests.Any(x => x.Hardware_ID == hardware_ID);
-
-                return isExisting;
+                return myEntity.Guests.Any(x => x.Hardware_ID == hardware_ID);
             }
             catch (Exception exc)
             {
